@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using EyeProtectorPro.Utility.DotNetBarStyles;
+
+namespace EyeProtectorPro.Model
+{
+    /// <summary>
+    /// Custom is 0, so an unset BreakPresets value reads as Custom.
+    /// </summary>
+    public enum BreakPresets
+    {
+        Custom,
+        Low,
+        Medium,
+        High,
+        Hourly
+    }
+}
