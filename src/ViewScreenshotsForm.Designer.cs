@@ -310,7 +310,7 @@ namespace EyeProtectorPro
 		#endregion
 		private FlowLayoutPanel m_LayoutPanel;
 		private System.ComponentModel.BackgroundWorker m_LoadScreenshotThread;
-		private ProgressBar m_ProgressBar;
+		private System.Windows.Forms.ProgressBar m_ProgressBar;
 		private Label m_LoadingLbl;
 		private TreeView m_MenuTree;
 		private FlowLayoutPanel m_PagesPanel;

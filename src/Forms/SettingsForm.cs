@@ -30,4 +30,55 @@ namespace EyeProtectorPro.Forms
 namespace EyeProtectorPro
 {
     public delegate void SettingsSavedEventHandler(object sender, EventArgs e);
+
+    /// <summary>
+    /// One page per SettingsTabID, in the enum's order. OK saves the settings and applies them,
+    /// Cancel reloads the saved ones.
+    /// </summary>
+    public partial class SettingsForm : System.Windows.Forms.Form
+    {
+        public event SettingsSavedEventHandler SettingsSaved;
+
+        public SettingsForm()
+        {
+            InitializeComponent();
+            this.TopMost = Properties.Settings.Default.alwaysOnTop;
+            m_HomePage.TimeManager = m_TimeManagerForm;
+        }
+
+        public System.Windows.Forms.DialogResult ShowDialog(Forms.SettingsTabID tab)
+        {
+            SelectTab(tab, null);
+            return ShowDialog();
+        }
+
+        public void SelectTab(Forms.SettingsTabID tab, TimeManagerForm.Tab? timeManagerTab)
+        {
+            m_TabControl.SelectedIndex = (int)tab;
+            if (timeManagerTab != null)
+            {
+                m_TimeManagerForm.SetTab(timeManagerTab.Value);
+            }
+        }
+
+        private void m_OkBtn_Click(object sender, EventArgs e)
+        {
+            Properties.Settings.Default.Save();
+            Global.SettingsLoadSettings(Properties.Settings.Default.selectedSettingsPreset == 0);
+            if (SettingsSaved != null)
+            {
+                SettingsSaved(this, EventArgs.Empty);
+            }
+            DialogResult = System.Windows.Forms.DialogResult.OK;
+            Close();
+        }
+
+        private void SettingsForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+        {
+            if (DialogResult != System.Windows.Forms.DialogResult.OK)
+            {
+                Properties.Settings.Default.Reload();
+            }
+        }
+    }
 }

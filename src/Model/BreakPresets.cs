@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using EyeProtectorPro.Utility.DotNetBarStyles;
 
 namespace EyeProtectorPro.Model
 {

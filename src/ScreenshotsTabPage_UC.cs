@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace EyeProtectorPro
+{
+    public partial class ScreenshotsTabPage_UC : UserControl
+    {
+    }
+}

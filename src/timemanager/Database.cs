@@ -1,0 +1,8 @@
+using System.Data;
+
+namespace EyeProtectorPro.timemanager
+{
+    public class Database : DataSet
+    {
+    }
+}
