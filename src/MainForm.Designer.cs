@@ -24,6 +24,7 @@ namespace EyeProtectorPro
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.m_TimeBar = new EyeProtectorPro.MainGuiTimeBar();
             this.m_WorkTimeLabel = new System.Windows.Forms.Label();
             this.m_QuoteLabel = new System.Windows.Forms.Label();
             this.m_SettingsBtn = new System.Windows.Forms.Button();
@@ -35,6 +36,13 @@ namespace EyeProtectorPro
             this.m_NotifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.m_RefreshTimer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
+            // 
+            // m_TimeBar
+            // 
+            this.m_TimeBar.Location = new System.Drawing.Point(12, 12);
+            this.m_TimeBar.Name = "m_TimeBar";
+            this.m_TimeBar.Size = new System.Drawing.Size(301, 57);
+            this.m_TimeBar.TabIndex = 0;
             // 
             // m_WorkTimeLabel
             // 
@@ -127,6 +135,7 @@ namespace EyeProtectorPro
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(324, 256);
+            this.Controls.Add(this.m_TimeBar);
             this.Controls.Add(this.m_WorkTimeLabel);
             this.Controls.Add(this.m_QuoteLabel);
             this.Controls.Add(this.m_SettingsBtn);
@@ -149,6 +158,7 @@ namespace EyeProtectorPro
 
         #endregion
 
+        private EyeProtectorPro.MainGuiTimeBar m_TimeBar;
         private System.Windows.Forms.Label m_WorkTimeLabel;
         private System.Windows.Forms.Label m_QuoteLabel;
         private System.Windows.Forms.Button m_SettingsBtn;

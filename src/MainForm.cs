@@ -41,6 +41,14 @@ namespace EyeProtectorPro
             Global.SettingsLoadSettings(Settings.Default.selectedSettingsPreset == 0);
             WorkTimeTracker.Instance.Start();
 
+            bool isFreeVersion = !Settings.Default.Registered;
+            Notes.Instance.Load(isFreeVersion, ShowPurchasePrompt);
+            Clocks.Instance.Load(isFreeVersion, ShowPurchasePrompt);
+            Stopwatches.Instance.Load(isFreeVersion, ShowPurchasePrompt);
+            Timers.Instance.Load(isFreeVersion, ShowPurchasePrompt);
+            Countdowns.Instance.Load(isFreeVersion, ShowPurchasePrompt);
+            Alarms.Instance.Load(isFreeVersion, ShowPurchasePrompt);
+
             ScreenshotManager.Instance.RemoveOldPictures();
 
             QuoteInfo quote = QuoteManager.GetRandomQuote();
