@@ -24,7 +24,7 @@ namespace EyeProtectorPro
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            new SplashForm().Show();
+            new SplashForm().ShowDialog();
 
             if (Settings.Default.firstRun)
             {
