@@ -1,6 +1,6 @@
 using System;
 using System.Diagnostics;
-using System.IO;
+using System.Reflection;
 using System.Threading;
 
 namespace EPPRestarter
@@ -21,7 +21,9 @@ namespace EPPRestarter
 
             Thread.Sleep(restartSeconds * 1000);
 
-            Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EyeProtectorPro.exe"));
+            // The program starts this with its own folder and a backslash before the name, which
+            // Mono keeps as part of the name: only the file name is swapped.
+            Process.Start(Assembly.GetEntryAssembly().Location.Replace("EPPRestarter.exe", "EyeProtectorPro.exe"));
         }
     }
 }
