@@ -119,6 +119,13 @@ namespace EyeProtectorPro
 
                         NoteForm note = new NoteForm((int)row["id"], (string)row["text"], position);
 
+                        // The size kept by UpdateSize, when there is one.
+                        try
+                        {
+                            note.Size = new Size((int)row["width"], (int)row["height"]);
+                        }
+                        catch { }
+
                         try
                         {
                             note.Visible = (bool)row["visible"];
