@@ -21,7 +21,7 @@ namespace EyeProtectorPro.Tests
             AlarmForm form = AddDueReminder(new TimeSpan(0, 0, 0, 0, 1), true);
             DataRow row = Alarms.Instance.GetRow(form.ID);
             List<string[]> seen = new List<string[]>();
-            using (WidgetPump.Answer<AlarmPopUpForm>(n => "m_DismissBtn", seen))
+            using (WidgetPump.Answer<AlarmPopUpForm>((d, n) => "m_DismissBtn", seen))
             {
                 Assert.True(WidgetPump.Until(() => (bool)row["removed"], 5000));
             }
@@ -36,7 +36,7 @@ namespace EyeProtectorPro.Tests
             AlarmForm form = AddDueReminder(TimeSpan.FromMinutes(1), false);
             DataRow row = Alarms.Instance.GetRow(form.ID);
             List<string[]> seen = new List<string[]>();
-            using (WidgetPump.Answer<AlarmPopUpForm>(n => n == 1 ? "m_RemindBtn" : "m_DismissBtn", seen))
+            using (WidgetPump.Answer<AlarmPopUpForm>((d, n) => n == 1 ? "m_RemindBtn" : "m_DismissBtn", seen))
             {
                 Assert.True(WidgetPump.Until(() => seen.Count == 1, 5000));
                 Assert.True(form.TargetDateTime > DateTime.Now);

@@ -19,7 +19,7 @@ namespace EyeProtectorPro.Tests
         {
             CountdownForm form = AddDueCountdown();
             List<string[]> seen = new List<string[]>();
-            using (WidgetPump.Answer<CountdownPopUpForm>(n => "m_StopBtn", seen))
+            using (WidgetPump.Answer<CountdownPopUpForm>((d, n) => "m_StopBtn", seen))
             {
                 Assert.True(WidgetPump.Until(() => seen.Count > 0, 5000));
                 WidgetPump.Until(() => false, 300);
@@ -37,7 +37,7 @@ namespace EyeProtectorPro.Tests
         {
             CountdownForm form = AddDueCountdown();
             List<string[]> seen = new List<string[]>();
-            using (WidgetPump.Answer<CountdownPopUpForm>(n => n == 1 ? "m_OkBtn" : "m_StopBtn", seen))
+            using (WidgetPump.Answer<CountdownPopUpForm>((d, n) => n == 1 ? "m_OkBtn" : "m_StopBtn", seen))
             {
                 Assert.True(WidgetPump.Until(() => seen.Count > 0, 5000));
                 Assert.InRange(form.EndDate, DateTime.Now.AddSeconds(50), DateTime.Now.AddMinutes(1));

@@ -48,7 +48,7 @@ namespace EyeProtectorPro.Tests
                 Console.SetOut(stdout);
             }
 
-            Assert.Contains(Properties.Settings.Default.soundScheme1Timer, output.ToString());
+            Assert.Contains("sounds\\scheme1_timer.wav", output.ToString());
             Assert.Equal("Time is up!", form.Controls.Find("m_StatusLbl", true)[0].Text);
             Assert.False((bool)Row(form.ID)["running"]);
 

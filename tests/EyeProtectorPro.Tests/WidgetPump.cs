@@ -25,10 +25,10 @@ namespace EyeProtectorPro.Tests
         }
 
         /// <summary>
-        /// Each time a dialog of type T is open, clicks the button named by answer(dialog number)
-        /// and records which buttons were visible.
+        /// Each time a dialog of type T is open, records which buttons are visible and clicks the
+        /// one answer(dialog, dialog number) names.
         /// </summary>
-        public static System.Windows.Forms.Timer Answer<T>(Func<int, string> answer, List<string[]> seen) where T : Form
+        public static System.Windows.Forms.Timer Answer<T>(Func<T, int, string> answer, List<string[]> seen) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;
@@ -39,7 +39,7 @@ namespace EyeProtectorPro.Tests
                     if (!dialog.Visible)
                         continue;
                     seen.Add(dialog.Controls.OfType<Button>().Where(b => b.Visible).Select(b => b.Name).ToArray());
-                    ((Button)dialog.Controls.Find(answer(seen.Count), true)[0]).PerformClick();
+                    ((Button)dialog.Controls.Find(answer(dialog, seen.Count), true)[0]).PerformClick();
                 }
             };
             timer.Start();
