@@ -96,6 +96,7 @@ namespace EyeProtectorPro
             if (m_MiniBreakForm == null)
             {
                 m_MiniBreakForm = new MiniBreakForm(Screen.PrimaryScreen.Bounds);
+                m_MiniBreakForm.TopMost = Settings.Default.MiniBreakAlwaysOnTop;
             }
             m_MiniBreakForm.Show(breakType, false);
         }

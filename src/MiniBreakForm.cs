@@ -537,6 +537,7 @@ namespace EyeProtectorPro
 			this.contextMenuStrip.ShowCheckMargin = true;
 			this.contextMenuStrip.ShowImageMargin = false;
 			this.contextMenuStrip.Size = new Size(155, 48);
+			this.contextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
 			// 
 			// alwaysontop
 			// 
