@@ -45,6 +45,14 @@ namespace EyeProtectorPro
             this.m_TabControl.SuspendLayout();
             this.SuspendLayout();
             // 
+            // m_TimeManagerForm
+            // 
+            this.m_TimeManagerForm.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_TimeManagerForm.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.m_TimeManagerForm.Name = "m_TimeManagerForm";
+            this.m_TimeManagerForm.TopLevel = false;
+            this.m_TimeManagerForm.Visible = true;
+            // 
             // m_TabControl
             // 
             this.m_TabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
@@ -154,14 +162,6 @@ namespace EyeProtectorPro
             // 
             this.m_RegisterPage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.m_RegisterPage.Name = "m_RegisterPage";
-            // 
-            // m_TimeManagerForm
-            // 
-            this.m_TimeManagerForm.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.m_TimeManagerForm.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.m_TimeManagerForm.Name = "m_TimeManagerForm";
-            this.m_TimeManagerForm.TopLevel = false;
-            this.m_TimeManagerForm.Visible = true;
             // 
             // m_OkBtn
             // 

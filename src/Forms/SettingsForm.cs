@@ -63,6 +63,7 @@ namespace EyeProtectorPro
 
         private void m_OkBtn_Click(object sender, EventArgs e)
         {
+            m_SoundsPage.ApplyCustomSounds();
             Properties.Settings.Default.Save();
             Global.SettingsLoadSettings(Properties.Settings.Default.selectedSettingsPreset == 0);
             if (SettingsSaved != null)
