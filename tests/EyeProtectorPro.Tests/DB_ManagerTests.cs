@@ -12,6 +12,8 @@ namespace EyeProtectorPro.Tests
             DataTable table = DB_Manager.Instance.GetTable(DB_Manager.TABLE_NAME.Alarms);
             DataRow row = table.NewRow();
             row["title"] = "t";
+            row["text"] = "";
+            row["date"] = DateTime.Now.AddDays(1);
             row["frequency"] = TimeSpan.FromMinutes(5).Ticks;
             table.Rows.Add(row);
             DB_Manager.Instance.Save(true);

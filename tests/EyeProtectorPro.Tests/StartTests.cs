@@ -1,0 +1,161 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using EyeProtectorPro.Properties;
+using Xunit;
+
+namespace EyeProtectorPro.Tests
+{
+    public class StartTests
+    {
+        private static readonly string m_ProgramFolder = Path.GetDirectoryName(typeof(Global).Assembly.Location);
+
+        private static Process StartMono(string exe, string arguments, string home)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(m_ProgramFolder, exe) + "\" " + arguments);
+            info.UseShellExecute = false;
+            info.EnvironmentVariables["HOME"] = home;
+            info.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(home, "config");
+            return Process.Start(info);
+        }
+
+        [Fact]
+        public void ASecondCopyEndsWithoutAWindow()
+        {
+            Assert.True(SingleInstance.SingleApplication.Run());
+
+            Process second = StartMono("EyeProtectorPro.exe", "", Environment.GetEnvironmentVariable("HOME"));
+            bool ended = second.WaitForExit(30000);
+            if (!ended) second.Kill();
+
+            Assert.True(ended);
+        }
+
+        [Fact]
+        public void TheRestarterStartsTheProgramAfterItsWait()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "epp-restart-" + Guid.NewGuid());
+            string programFolder = Path.Combine(home, "config", "EyeProtectorPro");
+            Stopwatch watch = Stopwatch.StartNew();
+
+            Process restarter = StartMono("EPPRestarter.exe", "2", home);
+            Assert.True(restarter.WaitForExit(30000));
+            Assert.True(watch.ElapsedMilliseconds >= 2000);
+            Assert.True(WidgetPump.Until(() => Directory.Exists(programFolder), 30000));
+
+            // The program it started waits at the trial prompt, in its own folder: end it there.
+            foreach (string pid in Directory.GetDirectories("/proc"))
+            {
+                try
+                {
+                    if (File.ReadAllText(pid + "/environ").Contains("HOME=" + home + "\0"))
+                        Process.GetProcessById(int.Parse(Path.GetFileName(pid))).Kill();
+                }
+                catch (Exception) { }
+            }
+        }
+
+        [Fact]
+        public void WorkTimeCountsAndIsWrittenToTheTimeLog()
+        {
+            WorkTimeTracker.Instance.Start();
+            TimeSpan before = WorkTimeTracker.Instance.CurrentWorkTime;
+            Thread.Sleep(2500);
+            WorkTimeTracker.Instance.Stop();
+            TimeSpan worked = WorkTimeTracker.Instance.CurrentWorkTime;
+
+            DataSet saved = new DataSet();
+            saved.ReadXml(Global.BASE_FOLDER + "\\timelog.dat");
+            DataRow today = saved.Tables[0].Rows[saved.Tables[0].Rows.Count - 1];
+
+            Assert.True(worked > before);
+            Assert.Equal(DateTime.Now.Date, DateTime.Parse((string)today["Date"]).Date);
+            Assert.Equal((int)worked.TotalSeconds, int.Parse((string)today["Work Time"]));
+
+            // The next start reads the log back: restoring it keeps today's time.
+            Assert.True(WorkTimeTracker.Instance.RestoreBackup(Global.BASE_FOLDER + "\\timelog.dat"));
+            Assert.True(WorkTimeTracker.Instance.CurrentWorkTime >= worked);
+            Assert.Equal(WorkTimeTracker.Instance.CurrentWorkTime, WorkTimeTracker.Instance.GetWorkHoursForDate(DateTime.Now));
+        }
+
+        [Fact]
+        public void AReachedWorkLimitIsReportedAndCappedBelowOneDay()
+        {
+            WorkTimeTracker tracker = WorkTimeTracker.Instance;
+            tracker.Start();
+            WidgetPump.Until(() => tracker.CurrentWorkTime.TotalSeconds >= 2, 5000);
+
+            tracker.AddToWorkLimit(30, WorkTimeTracker.TimeUnit.Hours);
+            Assert.Equal(86340, tracker.GetWorkLimit(WorkTimeTracker.TimeUnit.Seconds));
+
+            tracker.SetWorkLimit(1, WorkTimeTracker.TimeUnit.Seconds);
+            bool reached = WidgetPump.Until(() => tracker.WorkLimitReached, 5000);
+            WorkLimitReachedForm limitForm = null;
+            WidgetPump.Until(() => (limitForm = (WorkLimitReachedForm)typeof(WorkTimeTracker)
+                .GetField("m_WorkLimitReachedForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tracker)) != null, 5000);
+            tracker.SetWorkLimit(8, WorkTimeTracker.TimeUnit.Hours);
+            if (limitForm != null) limitForm.UIThreadInvoke(() => limitForm.Close());
+
+            Assert.True(reached);
+            Assert.NotNull(limitForm);
+        }
+
+        [Fact]
+        public void ADayChangeStartsANewRowAndKeepsThePreviousDaysTime()
+        {
+            WorkTimeTracker tracker = WorkTimeTracker.Instance;
+            DataTable log = (DataTable)typeof(WorkTimeTracker).GetField("_timeLogTable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tracker);
+            FieldInfo currentRow = typeof(WorkTimeTracker).GetField("m_CurrentRow", BindingFlags.NonPublic | BindingFlags.Instance);
+            DateTime yesterday = DateTime.Now.Date.AddDays(-1);
+
+            // As at midnight: the counters still belong to yesterday's row and today has none yet.
+            tracker.Stop();
+            DataRow row = log.Rows.Find(yesterday) ?? log.Rows.Add(yesterday, 0, 0);
+            log.Rows.Remove(log.Rows.Find(DateTime.Now.Date));
+            currentRow.SetValue(tracker, row);
+            int workedSeconds = (int)tracker.CurrentWorkTime.TotalSeconds;
+            tracker.Start();
+
+            Assert.True(WidgetPump.Until(() => currentRow.GetValue(tracker) != row, 5000));
+            Assert.True((int)row["Work Time"] >= workedSeconds);
+            Assert.Equal(DateTime.Now.Date, ((DataRow)currentRow.GetValue(tracker))["Date"]);
+            Assert.True(tracker.CurrentWorkTime.TotalSeconds < 3);
+        }
+
+        [Fact]
+        public void TheTrialExpiresAfterItsLengthAndThePromptSaysSo()
+        {
+            Settings.Default.firstRun = false;
+            Settings.Default.InstallDate = DateTime.Now.AddDays(-(Global.TRIAL_DAYS - 1));
+            Assert.False(Global.CheckSoftwareRegistration());
+            Assert.False(Settings.Default.TrialExpired);
+            Assert.Equal(1, Global.TrialDaysLeft());
+
+            Settings.Default.InstallDate = DateTime.Now.AddDays(-Global.TRIAL_DAYS);
+            Assert.False(Global.CheckSoftwareRegistration());
+            Assert.True(Settings.Default.TrialExpired);
+
+            using (PurchasePromptForm prompt = new PurchasePromptForm("", -1))
+            {
+                prompt.Show();
+                Control versionBox = prompt.Controls.Find("m_VersionBox", true)[0];
+                Assert.Equal("Trial Expired!", versionBox.Text);
+            }
+            Settings.Default.InstallDate = DateTime.Now;
+            Global.CheckSoftwareRegistration();
+        }
+
+        [Fact]
+        public void ErrorsLandInTheLogFile()
+        {
+            Log.Instance.Write("test error", Log.Type.Error);
+
+            Assert.True(Log.Instance.ErrorLogged);
+            Assert.Contains("Error: test error", File.ReadAllText(Log.LOG_FILE_PATH));
+        }
+    }
+}
