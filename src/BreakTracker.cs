@@ -94,12 +94,6 @@ namespace EyeProtectorPro
             return m_Days.TryGetValue(date.Date, out day) ? TimeSpan.FromSeconds(day.BreakSeconds) : TimeSpan.Zero;
         }
 
-        public int GetSkippedBreaksForDate(DateTime date)
-        {
-            DayTotals day;
-            return m_Days.TryGetValue(date.Date, out day) ? day.SkippedBreaks : 0;
-        }
-
         private DayTotals GetDay(DateTime date)
         {
             DayTotals day;

@@ -86,12 +86,24 @@ namespace EyeProtectorPro.Tests
             }
         }
 
+        private static int SkippedToday()
+        {
+            if (!System.IO.File.Exists(Global.BASE_FOLDER + "\\breaks.dat"))
+                return 0;
+            foreach (string line in System.IO.File.ReadAllLines(Global.BASE_FOLDER + "\\breaks.dat"))
+            {
+                if (line.StartsWith(DateTime.Today.ToString("yyyy-MM-dd")))
+                    return int.Parse(line.Split('\t')[2]);
+            }
+            return 0;
+        }
+
         [Fact]
         public void SkipAndCloseCountASkippedBreakAndEndTheBreak()
         {
             using (MainForm main = new MainForm())
             {
-                int skipped = BreakTracker.Instance.GetSkippedBreaksForDate(DateTime.Today);
+                int skipped = SkippedToday();
                 MiniBreakForm form = TakeBreak(main, "m_PauseBtn_Click");
                 form.Skip();
                 Assert.False(form.Visible);
@@ -100,7 +112,7 @@ namespace EyeProtectorPro.Tests
                 TakeBreak(main, "m_PauseBtn_Click");
                 Call(form, "m_CloseBtn_Click");
                 Assert.False(form.Visible);
-                Assert.Equal(skipped + 2, BreakTracker.Instance.GetSkippedBreaksForDate(DateTime.Today));
+                Assert.Equal(skipped + 2, SkippedToday());
             }
         }
 
@@ -196,7 +208,6 @@ namespace EyeProtectorPro.Tests
 
             Assert.True(reloaded.GetBreakForDate(DateTime.Now) >= TimeSpan.FromSeconds(1));
             Assert.Equal(BreakTracker.Instance.GetBreakForDate(DateTime.Today), reloaded.GetBreakForDate(DateTime.Today));
-            Assert.Equal(BreakTracker.Instance.GetSkippedBreaksForDate(DateTime.Today), reloaded.GetSkippedBreaksForDate(DateTime.Today));
             Assert.Equal(TimeSpan.Zero, reloaded.GetBreakForDate(DateTime.Today.AddDays(-400)));
         }
     }
