@@ -37,7 +37,7 @@ namespace EyeProtectorPro
 
             // This replaces the designer's binding source. Select returns a fixed array that does
             // not follow table changes, so every change re-selects.
-            m_DataList.DataSource = m_Rows;
+            m_DataList.DataSource = m_Rows.Length > 0 ? m_Rows.CopyToDataTable() : m_Table.Clone();
         }
 
         private void m_CreateBtn_Click(object sender, EventArgs e)
@@ -51,7 +51,7 @@ namespace EyeProtectorPro
                 // The grid is detached before its rows are replaced.
                 m_DataList.DataSource = null;
                 m_Rows = m_Table.Select("removed='true'");
-                m_DataList.DataSource = m_Rows;
+                m_DataList.DataSource = m_Rows.Length > 0 ? m_Rows.CopyToDataTable() : m_Table.Clone();
             }
             else
             {
@@ -78,7 +78,7 @@ namespace EyeProtectorPro
                 }
 
                 m_Rows = m_Table.Select("removed='true'");
-                m_DataList.DataSource = m_Rows;
+                m_DataList.DataSource = m_Rows.Length > 0 ? m_Rows.CopyToDataTable() : m_Table.Clone();
             }
         }
 

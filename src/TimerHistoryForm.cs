@@ -42,7 +42,7 @@ namespace EyeProtectorPro
             // rows are selected again after any change.
             m_Rows = m_Table.Select("removed='true'");
 
-            m_DataList.DataSource = m_Rows;
+            m_DataList.DataSource = m_Rows.Length > 0 ? m_Rows.CopyToDataTable() : m_Table.Clone();
         }
 
         private void m_CreateBtn_Click(object sender, EventArgs e)
@@ -59,7 +59,7 @@ namespace EyeProtectorPro
 
                 m_Rows = m_Table.Select("removed='true'");
 
-                m_DataList.DataSource = m_Rows;
+                m_DataList.DataSource = m_Rows.Length > 0 ? m_Rows.CopyToDataTable() : m_Table.Clone();
             }
             else
             {
@@ -88,7 +88,7 @@ namespace EyeProtectorPro
 
                 m_Rows = m_Table.Select("removed='true'");
 
-                m_DataList.DataSource = m_Rows;
+                m_DataList.DataSource = m_Rows.Length > 0 ? m_Rows.CopyToDataTable() : m_Table.Clone();
             }
         }
 
