@@ -114,6 +114,8 @@ namespace EyeProtectorPro.Tests
             Timers.Instance.Load(false, null);
             Timers.Instance.Add("Eggs", TimeSpan.FromMinutes(20), "", "");
             int id = (int)Ui.LastRow(DB_Manager.TABLE_NAME.Timers)["id"];
+            // The form keeps the run time and reports it, as its ticker does.
+            Timers.Instance.GetAllForms().Find(x => x.ID == id).SetTicks(TimeSpan.FromMinutes(5).Ticks);
             Timers.Instance.UpdateTicks(id, TimeSpan.FromMinutes(5).Ticks);
             Timers.Instance.Remove(id);
 
