@@ -288,11 +288,13 @@ namespace EyeProtectorPro
         }
 
         /// <summary>
-        /// Every N hours goes up to 23 and every N minutes up to 59, so the span has that one part.
+        /// Every N hours goes up to 23 and every N minutes up to 59, so the span has that one part;
+        /// once and daily take no N.
         /// </summary>
         private void m_RepeatCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
             m_RepeatNum.Maximum = m_RepeatCombo.SelectedIndex == 2 ? 23 : 59;
+            m_RepeatNum.Enabled = m_RepeatCombo.SelectedIndex >= 2;
         }
 
         private void m_CountdownUnitCombo_SelectedIndexChanged(object sender, EventArgs e)
