@@ -102,7 +102,6 @@ namespace EyeProtectorPro
             // 
             // m_UtilitiesTab
             // 
-            this.m_TimeManagerForm.TopLevel = false;
             this.m_UtilitiesTab.Controls.Add(this.m_TimeManagerForm);
             this.m_UtilitiesTab.Name = "m_UtilitiesTab";
             this.m_UtilitiesTab.TabIndex = 3;
@@ -161,6 +160,7 @@ namespace EyeProtectorPro
             this.m_TimeManagerForm.Dock = System.Windows.Forms.DockStyle.Fill;
             this.m_TimeManagerForm.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.m_TimeManagerForm.Name = "m_TimeManagerForm";
+            this.m_TimeManagerForm.TopLevel = false;
             this.m_TimeManagerForm.Visible = true;
             // 
             // m_OkBtn
