@@ -149,6 +149,7 @@ namespace EyeProtectorPro
             {
                 using (TextWriter tw = new StreamWriter(filePaths[QuoteType.Quote], false))
                 {
+                    tw.NewLine = "\r\n";
                     // LoadQuotes uses this header line to tell this format from the old one.
                     tw.WriteLine("quotes");
                     foreach (QuoteInfo quoteInfo in quoteList)

@@ -39,6 +39,8 @@ namespace EyeProtectorPro
 				this.Text += string.Format(" ({0})", _imageInfoList.Count);
 				CreateTreeMenu();
 				CreatePageMenu(); 
+				// The loader reaches the controls through Invoke, which needs the form's handle.
+				CreateHandle();
 				LoadPage(0);
 			}
 			else
@@ -197,7 +199,7 @@ namespace EyeProtectorPro
 				}
 			}
 			
-			m_MenuTree.Nodes.Remove(n);
+			n.Remove();
 		}
 		
 		void DeleteMonth(TreeNode n)
@@ -223,7 +225,7 @@ namespace EyeProtectorPro
 				}
 			}
 			
-			m_MenuTree.Nodes.Remove(n);
+			n.Remove();
 		}
 		
 		void DeleteYear(TreeNode n)
@@ -362,7 +364,7 @@ namespace EyeProtectorPro
 			{// Image target
 				ImageInfo imageInfo = (ImageInfo)selectedNode.Tag;
 				ScreenshotManager.Instance.RemoveScreenshot(imageInfo.FileName);
-				m_MenuTree.Nodes.Remove(selectedNode);	
+				selectedNode.Remove();	
 			}
 			else
 			{

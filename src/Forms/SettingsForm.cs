@@ -64,6 +64,7 @@ namespace EyeProtectorPro
         private void m_OkBtn_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.Save();
+            m_DisplayPage.SaveQuotes();
             Global.SettingsLoadSettings(Properties.Settings.Default.selectedSettingsPreset == 0);
             if (SettingsSaved != null)
             {

@@ -122,7 +122,7 @@ namespace EyeProtectorPro.Model
 
             if (File.Exists(filePath))
             {
-                image = Image.FromFile(filePath);
+                image = Image.FromFile(Path.GetFullPath(filePath));
             }
             return image;
         }
@@ -207,7 +207,7 @@ namespace EyeProtectorPro.Model
             string filePath = ThumbnailImageFolder + @"\" + fileName;
             if (File.Exists(filePath))
             {
-                image = Image.FromFile(filePath);
+                image = Image.FromFile(Path.GetFullPath(filePath));
             }
             return image;
         }
