@@ -88,9 +88,9 @@ namespace EyeProtectorPro.Model
                         ImageInfo imageInfo = new ImageInfo();
                         imageInfo.FileName = file.Name;
                         imageInfo.Date = file.CreationTime;
-                        // Image.FromFile keeps the file open until the Image is disposed, so
-                        // dispose thumbnails before deleting their files.
-                        imageInfo.Image = Image.FromFile(file.FullName);
+                        // Read from memory: an image from Image.FromFile keeps its file open,
+                        // and the viewer deletes captures while it shows them.
+                        imageInfo.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(file.FullName)));
                         result.Add(imageInfo);
                     }
                 }
@@ -122,7 +122,7 @@ namespace EyeProtectorPro.Model
 
             if (File.Exists(filePath))
             {
-                image = Image.FromFile(Path.GetFullPath(filePath));
+                image = Image.FromStream(new MemoryStream(File.ReadAllBytes(filePath)));
             }
             return image;
         }
@@ -207,7 +207,7 @@ namespace EyeProtectorPro.Model
             string filePath = ThumbnailImageFolder + @"\" + fileName;
             if (File.Exists(filePath))
             {
-                image = Image.FromFile(Path.GetFullPath(filePath));
+                image = Image.FromStream(new MemoryStream(File.ReadAllBytes(filePath)));
             }
             return image;
         }
