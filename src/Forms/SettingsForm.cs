@@ -65,6 +65,7 @@ namespace EyeProtectorPro
         {
             m_SoundsPage.ApplyCustomSounds();
             Properties.Settings.Default.Save();
+            m_DisplayPage.SaveQuotes();
             Global.SettingsLoadSettings(Properties.Settings.Default.selectedSettingsPreset == 0);
             if (SettingsSaved != null)
             {
