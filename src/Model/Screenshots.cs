@@ -88,8 +88,9 @@ namespace EyeProtectorPro.Model
                         ImageInfo imageInfo = new ImageInfo();
                         imageInfo.FileName = file.Name;
                         imageInfo.Date = file.CreationTime;
-                        // Read from memory: an image from Image.FromFile keeps its file open,
-                        // and the viewer deletes captures while it shows them.
+                        // Read through memory: Mono's Image.FromFile cannot open the backslash
+                        // path, and an image from it would keep the file open while the viewer
+                        // deletes captures.
                         imageInfo.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(file.FullName)));
                         result.Add(imageInfo);
                     }
