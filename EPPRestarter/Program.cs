@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 
@@ -21,9 +22,10 @@ namespace EPPRestarter
 
             Thread.Sleep(restartSeconds * 1000);
 
-            // The program starts this with its own folder and a backslash before the name, which
-            // Mono keeps as part of the name: only the file name is swapped.
-            Process.Start(Assembly.GetEntryAssembly().Location.Replace("EPPRestarter.exe", "EyeProtectorPro.exe"));
+            // The program starts this with a backslash before its name, which Mono keeps as part
+            // of the file name; the program's own folder must be its folder again.
+            string folder = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location.Replace('\\', Path.DirectorySeparatorChar));
+            Process.Start(Path.Combine(folder, "EyeProtectorPro.exe"));
         }
     }
 }

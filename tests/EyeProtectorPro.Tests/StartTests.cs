@@ -16,10 +16,11 @@ namespace EyeProtectorPro.Tests
 
         private static Process StartMono(string exe, string arguments, string home)
         {
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(m_ProgramFolder, exe) + "\" " + arguments);
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + m_ProgramFolder + (exe.StartsWith("\\") ? "" : "/") + exe + "\" " + arguments);
             info.UseShellExecute = false;
             info.EnvironmentVariables["HOME"] = home;
             info.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(home, "config");
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
             return Process.Start(info);
         }
 
@@ -39,13 +40,17 @@ namespace EyeProtectorPro.Tests
         public void TheRestarterStartsTheProgramAfterItsWait()
         {
             string home = Path.Combine(Path.GetTempPath(), "epp-restart-" + Guid.NewGuid());
-            string programFolder = Path.Combine(home, "config", "EyeProtectorPro");
+            string settingsFolder = Path.Combine(home, ".local", "share", "EyeProtectorPro");
             Stopwatch watch = Stopwatch.StartNew();
 
-            Process restarter = StartMono("EPPRestarter.exe", "2", home);
+            // As Program.Main starts it: the program's folder, a backslash and the name.
+            Process restarter = StartMono("\\EPPRestarter.exe", "2", home);
             Assert.True(restarter.WaitForExit(30000));
             Assert.True(watch.ElapsedMilliseconds >= 2000);
-            Assert.True(WidgetPump.Until(() => Directory.Exists(programFolder), 30000));
+            // The main window's first load saves the settings, then shows the trial prompt.
+            Assert.True(WidgetPump.Until(() => Directory.Exists(settingsFolder), 30000));
+            string log = Path.Combine(home, "config", "EyeProtectorPro", "log.txt");
+            Assert.False(File.Exists(log) && File.ReadAllText(log).Contains("Error"));
 
             // The program it started waits at the trial prompt, in its own folder: end it there.
             foreach (string pid in Directory.GetDirectories("/proc"))
