@@ -52,7 +52,29 @@ namespace EyeProtectorPro.Tests
             string log = Path.Combine(home, "config", "EyeProtectorPro", "log.txt");
             Assert.False(File.Exists(log) && File.ReadAllText(log).Contains("Error"));
 
-            // The program it started waits at the trial prompt, in its own folder: end it there.
+            EndPrograms(home);
+        }
+
+        [Fact]
+        public void StartingTheProgramEndsAWaitingRestarter()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "epp-restart-" + Guid.NewGuid());
+            Process restarter = StartMono("\\EPPRestarter.exe", "60", home);
+            Thread.Sleep(1500);
+
+            StartMono("EyeProtectorPro.exe", "", home);
+            bool ended = restarter.WaitForExit(20000);
+            EndPrograms(home);
+            if (!ended) restarter.Kill();
+
+            Assert.True(ended);
+        }
+
+        /// <summary>
+        /// The programs started with this home wait at the trial prompt: end them.
+        /// </summary>
+        private static void EndPrograms(string home)
+        {
             foreach (string pid in Directory.GetDirectories("/proc"))
             {
                 try
