@@ -126,7 +126,6 @@ namespace EyeProtectorPro
             // 
             // m_RefreshTimer
             // 
-            this.m_RefreshTimer.Enabled = true;
             this.m_RefreshTimer.Interval = 1000;
             this.m_RefreshTimer.Tick += new System.EventHandler(this.m_RefreshTimer_Tick);
             // 

@@ -55,6 +55,9 @@ namespace EyeProtectorPro
             m_QuoteLabel.Text = quote.Quote + "\r\n- " + quote.Source;
 
             UpdateWorkTime();
+            // Started only now: a tick during the splash or a prompt would create the tracker
+            // inside the timer, and Mono's timers stop while a message box runs in a tick.
+            m_RefreshTimer.Start();
         }
 
         private void ShowPurchasePrompt(string text)

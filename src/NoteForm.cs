@@ -23,6 +23,12 @@ namespace EyeProtectorPro
 
         public int ID { get; private set; }
 
+        public string NoteText
+        {
+            get { return m_TextBox.Text; }
+            set { m_TextBox.Text = value; }
+        }
+
         public NoteForm(int id, string text, Point location)
         {
             InitializeComponent();

@@ -74,6 +74,7 @@ namespace EyeProtectorPro.Tests
             Assert.Equal(160, (int)row["y"]);
             Assert.False((bool)row["visible"]);
             Assert.False(kept.Visible);
+            Assert.Equal(kept.TopMost, (bool)row["topMost"]);
             Assert.True((bool)StoredRow(gone)["removed"]);
             Assert.Null(Clocks.Instance.GetAllForms().Find(x => x.ID == gone));
             Clocks.Instance.Remove(kept.ID);

@@ -20,7 +20,7 @@ namespace EyeProtectorPro.Tests
 
             Assert.True((int)row["id"] > 0);
             Assert.False((bool)row["removed"]);
-            Assert.False((bool)row["topMost"]);
+            Assert.True((bool)row["topMost"]);
             Assert.Equal("", (string)row["note"]);
             Assert.Equal(TimeSpan.FromMinutes(5), (TimeSpan)row["frequency"]);
             Assert.Single(table.Select(string.Format("id='{0}'", row["id"])));

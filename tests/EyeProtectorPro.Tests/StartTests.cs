@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -107,6 +109,61 @@ namespace EyeProtectorPro.Tests
             Assert.True(WorkTimeTracker.Instance.RestoreBackup(Global.BASE_FOLDER + "\\timelog.dat"));
             Assert.True(WorkTimeTracker.Instance.CurrentWorkTime >= worked);
             Assert.Equal(WorkTimeTracker.Instance.CurrentWorkTime, WorkTimeTracker.Instance.GetWorkHoursForDate(DateTime.Now));
+        }
+
+        /// <summary>
+        /// Runs in a domain of its own, so the main window's start makes the tracker as the
+        /// program's does. The message box is answered with OK and the trial prompt closed.
+        /// </summary>
+        [Fact]
+        public void ACorruptTimeLogStartsWithTheBackupsRows()
+        {
+            AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
+            setup.ApplicationBase = m_ProgramFolder;
+            AppDomain domain = AppDomain.CreateDomain("start", null, setup);
+            try
+            {
+                domain.DoCallBack(StartWithACorruptTimeLog);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        private static void StartWithACorruptTimeLog()
+        {
+            File.WriteAllText(Global.BASE_FOLDER + "\\timelog.dat", "not xml");
+            File.WriteAllText(Global.BASE_FOLDER + "\\" + WorkTimeTracker.DATA_FILE_BACKUP, "<NewDataSet><Table1><Date>2026-12-10T00:00:00</Date>" +
+                "<Work_x0020_Time>3600</Work_x0020_Time><Break_x0020_Time>0</Break_x0020_Time></Table1></NewDataSet>");
+            List<string> messages = new List<string>();
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer();
+            answer.Interval = 100;
+            answer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+                {
+                    if (dialog is PurchasePromptForm)
+                        dialog.Close();
+                    else if (dialog.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add(dialog.Text);
+                        dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    }
+                }
+            };
+            answer.Start();
+
+            using (MainForm main = new MainForm())
+            {
+                main.Show();
+                answer.Stop();
+
+                Assert.Single(messages);
+                Assert.Equal(TimeSpan.FromHours(1), WorkTimeTracker.Instance.GetWorkHoursForDate(new DateTime(2026, 12, 10)));
+                Assert.StartsWith("Work time today:", main.Controls.Find("m_WorkTimeLabel", true)[0].Text);
+                WorkTimeTracker.Instance.Stop();
+            }
         }
 
         [Fact]

@@ -77,6 +77,26 @@ namespace EyeProtectorPro.Tests
         }
 
         [Fact]
+        public void ANoteEditedInTheTimeManagerShowsTheSavedTextAndTypingGoesOnFromIt()
+        {
+            Notes.Instance.Load(false, null);
+            TimeManagerForm manager = NewManager(TimeManagerForm.Tab.Notes);
+            manager.m_TextTxt.Text = "old";
+            manager.m_AddBtn.PerformClick();
+            int id = (int)manager.m_List.SelectedValue;
+            TextBox note = (TextBox)Notes.Instance.GetNote(id).Controls.Find("m_TextBox", true)[0];
+
+            manager.m_TextTxt.Text = "new";
+            manager.m_SaveBtn.PerformClick();
+            Assert.Equal("new", note.Text);
+            note.AppendText("!");
+
+            Assert.Equal("new!", (string)Ui.LastRow(DB_Manager.TABLE_NAME.Notes)["text"]);
+            manager.Close();
+            Notes.Instance.Remove(id);
+        }
+
+        [Fact]
         public void StopwatchDeletedInTheTimeManagerComesBackFromHistoryWithItsTime()
         {
             Stopwatches.Instance.Load(false, null);
