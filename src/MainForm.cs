@@ -55,8 +55,8 @@ namespace EyeProtectorPro
             m_QuoteLabel.Text = quote.Quote + "\r\n- " + quote.Source;
 
             UpdateWorkTime();
-            // Started only now: a tick during the splash or a prompt would create the tracker
-            // inside the timer, and Mono's timers stop while a message box runs in a tick.
+            // Started only now: a tick during the splash would make the tracker, and its message
+            // boxes, inside the splash's dialog, which then never ends under Mono.
             m_RefreshTimer.Start();
         }
 
