@@ -33,6 +33,7 @@ namespace EyeProtectorPro
 		public AlarmForm(int id, string title, string text, DateTime time, TimeSpan frequency, Point loc)
 		{
 			InitializeComponent();
+			components.Add(m_SecondsTimer);
 			ID				= id;
 			Title			= title;
 			Message			= text;
@@ -211,7 +212,7 @@ namespace EyeProtectorPro
 			                                    // 14:00 moves to 12:00 the next day.
 			                                    TargetDateTime
 			                                        = TargetDateTime.AddHours(-Frequency.
-			                                                                 Hours);
+			                                                                 Hours).AddMinutes(-Frequency.Minutes);
 			                                    TargetDateTime
 			                                        = TargetDateTime.AddDays(1);
 			                                    Alarms.Instance.
@@ -236,6 +237,7 @@ namespace EyeProtectorPro
 			                                    Alarms.Instance.Remove(ID);
 			                                }
 			                            }
+			                            form.Dispose();
 			                            popupIsShowing = false;
 			                        }
 			                    });
@@ -329,6 +331,7 @@ namespace EyeProtectorPro
 			{
 				EditForm editForm= new EditForm();
 				editForm.ShowDialog(TimeManagerForm.Tab.Reminders);
+				editForm.Dispose();
 			}
 			else
 			{

@@ -50,7 +50,7 @@ namespace EyeProtectorPro
             else
                 CustomTime = DateTime.Now;
             // Start the seconds ticker
-            m_SecondsTicker = new Timer();
+            m_SecondsTicker = new Timer(components);
             m_SecondsTicker.Interval = 1000;
             m_SecondsTicker.Tick += new EventHandler(m_SecondsTicker_Tick);
             m_SecondsTicker.Start();
@@ -204,6 +204,7 @@ namespace EyeProtectorPro
             {
                 EditForm clockForm = new EditForm();
                 clockForm.ShowDialog(TimeManagerForm.Tab.Clocks);
+                clockForm.Dispose();
             }
             else
                 MessageBox.Show("Can't edit preview clock");

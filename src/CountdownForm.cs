@@ -36,7 +36,7 @@ namespace EyeProtectorPro
             Location = loc;
             EndDate = endDate;
             Reminder = reminder;
-            m_SecondsTicker = new Timer();
+            m_SecondsTicker = new Timer(components);
             this.m_SecondsTicker.Interval = 1000;
             this.m_SecondsTicker.Tick += new System.EventHandler(m_SecondsTicker_Tick);
             m_SecondsTicker.Start();
@@ -150,6 +150,7 @@ namespace EyeProtectorPro
                         this.m_StopReminding = true;
                         this.EndDate = DateTime.Now.AddDays(1);
                     }
+                    popup.Dispose();
                     popupIsShowing = false;
                 }
             });
@@ -201,7 +202,9 @@ namespace EyeProtectorPro
         {
             if (ID != -1) // Don't want them to be able to edit the preview countdown
             {
-                new EditForm().ShowDialog(TimeManagerForm.Tab.Countdowns);
+                EditForm form = new EditForm();
+                form.ShowDialog(TimeManagerForm.Tab.Countdowns);
+                form.Dispose();
             }
             else
             {

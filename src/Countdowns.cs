@@ -222,7 +222,7 @@ namespace EyeProtectorPro
                     }
                     DB_Manager.Instance.Save(true);
                 }
-                CountdownForm form = m_Forms.Find(x => x.ID == ((int)rows[0]["id"]));
+                CountdownForm form = m_Forms.Find(x => x.ID == id);
                 if (form != null)
                 {
                     form.Title = title;
@@ -282,6 +282,8 @@ namespace EyeProtectorPro
                     rows[0]["removed"] = false;
                     DB_Manager.Instance.Save(true);
                 }
+                if (rows.Length == 0)
+                    return;
                 Point point = Point.Empty;
                 try
                 {

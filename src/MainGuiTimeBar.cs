@@ -454,16 +454,17 @@ namespace EyeProtectorPro
         {
             if (visible)
             {
-                m_RemindersVisible = true;
-                m_ReminderBtn.BackgroundImage = Properties.Resources.icon_reminders_on_main_gui;
+                this.UIThreadInvoke(() => m_RemindersVisible = true);
+                this.UIThreadInvoke(() => m_ReminderBtn.BackgroundImage = Properties.Resources.icon_reminders_on_main_gui);
             }
             else
             {
-                m_RemindersVisible = false;
-                m_ReminderBtn.BackgroundImage = Properties.Resources.icon_reminders_off_main_gui;
+                this.UIThreadInvoke(() => m_RemindersVisible = false);
+                this.UIThreadInvoke(() => m_ReminderBtn.BackgroundImage = Properties.Resources.icon_reminders_off_main_gui);
             }
 
-            // Only the reminder handlers route repaints and label writes through UIThreadInvoke;
+            // Only the reminder handlers route their flag, image, repaint and label writes through
+            // UIThreadInvoke, since a due reminder can change the count from its timer's thread;
             // the other five buttons update their controls directly.
             this.UIThreadInvoke(() => m_ReminderBtn.Refresh());
         }

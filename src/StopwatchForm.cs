@@ -39,7 +39,7 @@ namespace EyeProtectorPro
             Title = title;
             Location = loc;
 
-            m_SecondsTicker = new System.Windows.Forms.Timer();
+            m_SecondsTicker = new System.Windows.Forms.Timer(components);
             m_SecondsTicker.Interval = 1000;
             m_SecondsTicker.Tick += new EventHandler(m_SecondsTicker_Tick);
      
@@ -57,12 +57,12 @@ namespace EyeProtectorPro
         }
 
         /// <summary>
-        /// Only the stored time changes; the label keeps its old text until the next tick or a
-        /// reset.
+        /// Sets the elapsed time and shows it, as a tick or a reset does.
         /// </summary>
         public void SetTicks( long ticks )
         {
             m_Time = new TimeSpan( ticks );
+            m_TimeLbl.Text = string.Format( "{0:00} : {1:00} : {2:00}", m_Time.Hours, m_Time.Minutes, m_Time.Seconds );
         }
 
         private void m_SecondsTicker_Tick( object sender, EventArgs e )
@@ -95,7 +95,9 @@ namespace EyeProtectorPro
                 // exit or Windows shutdown.
                 if( e.CloseReason == CloseReason.UserClosing )
                 {
-                    new StopwatchNoteForm( ID, m_Time ).ShowDialog(this);
+                    StopwatchNoteForm note = new StopwatchNoteForm( ID, m_Time );
+                    note.ShowDialog(this);
+                    note.Dispose();
                 }
 
                 Stopwatches.Instance.UpdateTicks( ID, m_Time.Ticks );
@@ -225,6 +227,7 @@ namespace EyeProtectorPro
             {
                 EditForm form = new EditForm();
                 form.ShowDialog(TimeManagerForm.Tab.Stopwatches);
+                form.Dispose();
             }
             else
             {

@@ -91,7 +91,7 @@ namespace EyeProtectorPro
                 try
                 {
                     TimeSpan it = new TimeSpan((long)e.Value);
-                    e.Value = string.Format("{0}h {1}m {2}s", it.Hours, it.Minutes, it.Seconds);
+                    e.Value = string.Format("{0}h {1}m {2}s", (int)it.TotalHours, it.Minutes, it.Seconds);
                     e.FormattingApplied = true;
                 }
                 catch (FormatException)

@@ -101,13 +101,14 @@ namespace EyeProtectorPro
                 {
                     // The cell shows time left, which is StartTime minus the elapsed ticks. With a
                     // 20-minute start and 3,000,000,000 ticks (5 minutes) run, it shows "0h 15m
-                    // 0s". Whole days are dropped because only Hours is used.
+                    // 0s". Whole days count as hours.
                     TimeSpan span = new TimeSpan((long)e.Value);
 
-                    // e.RowIndex indexes m_Rows, so the grid rows must stay in snapshot order.
-                    span = ((TimeSpan)m_Rows[e.RowIndex]["StartTime"]).Subtract(span);
+                    // The StartTime is read from the grid row's own data, which stays right when
+                    // the user sorts the grid.
+                    span = ((TimeSpan)((DataRowView)m_DataList.Rows[e.RowIndex].DataBoundItem)["StartTime"]).Subtract(span);
 
-                    e.Value = string.Format("{0}h {1}m {2}s", span.Hours, span.Minutes, span.Seconds);
+                    e.Value = string.Format("{0}h {1}m {2}s", (int)span.TotalHours, span.Minutes, span.Seconds);
 
                     e.FormattingApplied = true;
                 }

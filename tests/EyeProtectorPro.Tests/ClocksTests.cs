@@ -57,6 +57,20 @@ namespace EyeProtectorPro.Tests
         }
 
         [Fact]
+        public void ADeletedPreviewClockStopsTicking()
+        {
+            ClockForm preview = new ClockForm(-1, "Preview", true, Point.Empty, "", TimeZoneInfo.Local, "", true, DateTime.Today.AddHours(9));
+            preview.Show();
+            Assert.True(WidgetPump.Until(() => preview.CustomTime > DateTime.Today.AddHours(9), 3000));
+
+            ((ToolStripMenuItem)preview.ContextMenuStrip.Items.Find("deleteToolStripMenuItem", true)[0]).PerformClick();
+            DateTime deleted = preview.CustomTime;
+            Ui.Pump(1500);
+            Assert.True(preview.IsDisposed);
+            Assert.Equal(deleted, preview.CustomTime);
+        }
+
+        [Fact]
         public void HiddenMovedAndDeletedClocksAreSavedSo()
         {
             Clocks.Instance.Load(false, null);

@@ -33,6 +33,16 @@ namespace EyeProtectorPro.Tests
         }
 
         [Fact]
+        public void EditAndRecreateLeaveAnUnknownCountdownAlone()
+        {
+            Countdowns.Instance.Load(false, null);
+            int count = Countdowns.Instance.Count;
+            Countdowns.Instance.Edit(-5, "gone", DateTime.Now.AddDays(1), "", TimeSpan.Zero);
+            Countdowns.Instance.Recreate(-5);
+            Assert.Equal(count, Countdowns.Instance.Count);
+        }
+
+        [Fact]
         public void OkKeepsRemindingAfterTheReminderInterval()
         {
             CountdownForm form = AddDueCountdown();

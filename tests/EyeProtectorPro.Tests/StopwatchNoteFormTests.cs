@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace EyeProtectorPro.Tests
@@ -29,6 +31,20 @@ namespace EyeProtectorPro.Tests
             Assert.Equal("Time: 00 : 01 : 15", time);
             Assert.Equal("5 km", Stopwatches.Instance.GetNote(form.ID));
             Stopwatches.Instance.Remove(form.ID);
+        }
+
+        [Fact]
+        public void ADeletedRunningPreviewStopwatchStopsTicking()
+        {
+            StopwatchForm preview = new StopwatchForm(-1, "Preview", true, Point.Empty);
+            preview.Show();
+            Label time = (Label)preview.Controls.Find("m_TimeLbl", true)[0];
+            Assert.True(WidgetPump.Until(() => time.Text == "00 : 00 : 01", 3000));
+
+            ((ToolStripMenuItem)time.ContextMenuStrip.Items.Find("deleteToolStripMenuItem", true)[0]).PerformClick();
+            Ui.Pump(1500);
+            Assert.True(preview.IsDisposed);
+            Assert.Equal("00 : 00 : 01", time.Text);
         }
     }
 }

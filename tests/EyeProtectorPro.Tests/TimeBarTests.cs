@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -42,6 +45,24 @@ namespace EyeProtectorPro.Tests
             Assert.False(popup.Visible);
 
             Clocks.Instance.Remove(clock.ID);
+            window.Close();
+        }
+
+        [Fact]
+        public void RemindersHiddenFromAnotherThreadSetTheButtonOnTheWindowsThread()
+        {
+            Alarms.Instance.Load(false, null);
+            Form window = new Form();
+            MainGuiTimeBar bar = new MainGuiTimeBar();
+            window.Controls.Add(bar);
+            window.Show();
+            List<int> threads = new List<int>();
+            bar.Controls.Find("m_ReminderBtn", true)[0].BackgroundImageChanged += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); };
+
+            Task hide = Task.Run(() => Alarms.Instance.HideAll());
+            Assert.True(WidgetPump.Until(() => hide.IsCompleted, 5000));
+
+            Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads);
             window.Close();
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Threading;
@@ -138,10 +139,16 @@ namespace EyeProtectorPro.Tests
             Timers.Instance.GetAllForms().Find(x => x.ID == id).SetTicks(TimeSpan.FromMinutes(5).Ticks);
             Timers.Instance.UpdateTicks(id, TimeSpan.FromMinutes(5).Ticks);
             Timers.Instance.Remove(id);
+            Timers.Instance.Add("Bread", TimeSpan.FromMinutes(50), "", "");
+            int bread = (int)Ui.LastRow(DB_Manager.TABLE_NAME.Timers)["id"];
+            Timers.Instance.Remove(bread);
 
             TimerHistoryForm history = new TimerHistoryForm();
             history.Show();
             DataGridView grid = (DataGridView)history.Controls.Find("m_DataList", true)[0];
+            // Sorted by title, each row still shows its own time left.
+            grid.Sort(grid.Columns[1], ListSortDirection.Ascending);
+            Assert.Equal("0h 50m 0s", grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells[0].Value == bread).Cells[2].FormattedValue);
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells[0].Value == id);
             Assert.Equal("0h 15m 0s", row.Cells[2].FormattedValue);
             row.Selected = true;
