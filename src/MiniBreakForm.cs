@@ -252,6 +252,9 @@ namespace EyeProtectorPro
 			object				sender,
 			FormClosingEventArgs e)
 		{
+			// Stopped first, so the sound EndBreak plays for a skipped break is heard.
+			Global.Sound.StopAll();
+
 			// Don't let the form close, unless it's due to an
 			// application shutdown or log-out.
 			if ((e.CloseReason != CloseReason.ApplicationExitCall) &&
@@ -269,7 +272,7 @@ namespace EyeProtectorPro
 				// the break to be skipped.
 				//
 				if (e.CloseReason == CloseReason.UserClosing &&
-					m_SkipBreakBtn.Visible == false)
+					m_SkipBreakBtn.Enabled == false)
 				{
 					// Skipping was disallowed.
 				}
@@ -282,8 +285,6 @@ namespace EyeProtectorPro
 					EndBreak(true);
 				}
 			}
-
-			Global.Sound.StopAll();
 		}
 
 		void progressBarTimer_Tick(object sender, EventArgs e)

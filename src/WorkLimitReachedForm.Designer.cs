@@ -10,6 +10,11 @@ namespace EyeProtectorPro
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                m_Font.Dispose();
+                m_UpdateWorkTime.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -125,23 +125,23 @@ namespace EyeProtectorPro
             if (m_CloseRect.IntersectsWith(new Rectangle(e.X, e.Y, 1, 1)))
             {
                 m_MouseOverClose = true;
-                this.Invalidate();
+                pictureBox1.Invalidate();
             }
             else
             {
                 m_MouseOverClose = false;
-                this.Invalidate();
+                pictureBox1.Invalidate();
             }
 
             if (m_OkRect.IntersectsWith(new Rectangle(e.X, e.Y, 1, 1)))
             {
                 m_MouseOverOk = true;
-                this.Invalidate();
+                pictureBox1.Invalidate();
             }
             else
             {
                 m_MouseOverOk = false;
-                this.Invalidate();
+                pictureBox1.Invalidate();
             }
         }
 

@@ -118,7 +118,9 @@ namespace EyeProtectorPro
 
                     try
                     {
-                        // try backup
+                        // try backup, in a new dataset: the failed read may have left rows, and
+                        // constraints turned off, in the old one
+                        CreateDataSet();
                         _timeLogDataSet.ReadXml(Global.BASE_FOLDER + '\\' + DATA_FILE_BACKUP);
                     }
                     catch (Exception e)
@@ -268,6 +270,9 @@ namespace EyeProtectorPro
                 _timeLogDataSet.WriteXml(Global.BASE_FOLDER + '\\' + DATA_FILE_BACKUP);
                 _timeLogDataSet.Clear();
                 _timeLogDataSet.WriteXml(Global.BASE_FOLDER + '\\' + DATA_FILE);
+
+                // The cleared row is let go, so Reset does not save the empty log over the backup.
+                m_CurrentRow = null;
             }
 
             // Reset finds no row for today, so it adds a fresh row with counters at zero.
@@ -296,13 +301,18 @@ namespace EyeProtectorPro
             {
                 if (File.Exists(name) == true)
                 {
+                    // The file is read before Stop, whose save rewrites the backups, and into a
+                    // copy of the log's schema, so a file that fails to read changes nothing.
+                    DataSet backup = _timeLogDataSet.Clone();
+                    backup.ReadXml(name);
+
                     Stop();
 
                     // Clearing first means the file's rows replace the current ones instead of
                     // being added to them.
                     _timeLogDataSet.Clear();
 
-                    _timeLogDataSet.ReadXml(name);
+                    _timeLogDataSet.Merge(backup);
 
                     // Reloads today's counters from the restored row, or starts a new row if the
                     // backup has no entry for today.
@@ -505,11 +515,16 @@ namespace EyeProtectorPro
             }
             else
             {
-                m_WorkLimitReachedForm.UIThreadInvoke(() =>
+                // A copy, as the FormClosed handler may clear the field before this runs.
+                WorkLimitReachedForm form = m_WorkLimitReachedForm;
+                if (form != null)
                 {
-                    m_WorkLimitReachedForm.Activate();
-                    m_WorkLimitReachedForm.BringToFront();
-                });
+                    form.UIThreadInvoke(() =>
+                    {
+                        form.Activate();
+                        form.BringToFront();
+                    });
+                }
             }
         }
 
@@ -611,7 +626,7 @@ namespace EyeProtectorPro
         /// <summary>
         /// Save must run before the counters are zeroed and m_CurrentRow is replaced, so the
         /// previous day's totals go into that day's row. The timer is stopped while the rows
-        /// change.
+        /// change, and runs again only while the tracker is started.
         /// </summary>
         private void Reset()
         {
@@ -656,7 +671,10 @@ namespace EyeProtectorPro
 
             }
 
-            m_Timer.Start();
+            if (m_Started)
+            {
+                m_Timer.Start();
+            }
 
         }
 

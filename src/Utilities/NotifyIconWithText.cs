@@ -80,7 +80,10 @@ namespace Utilities
 				{
 					this.g.Clear(Color.Transparent);
 					Size iconSize = SystemInformation.SmallIconSize;
-					this.g.DrawIcon(new System.Drawing.Icon(backgroundIcon, iconSize), 0, 0);
+					using (System.Drawing.Icon sizedIcon = new System.Drawing.Icon(backgroundIcon, iconSize))
+					{
+						this.g.DrawIcon(sizedIcon, 0, 0);
+					}
 				}
 				else
 				{
@@ -91,6 +94,8 @@ namespace Utilities
 				iconFont = new Font(fontName, fontSize, fontStyle, GraphicsUnit.Pixel);
 
 				g.DrawString(text, iconFont, iconBrush, textPosition.X, textPosition.Y);
+				iconBrush.Dispose();
+				iconFont.Dispose();
 
 				iconHandle = this.iconTextBitmap.GetHicon();
 

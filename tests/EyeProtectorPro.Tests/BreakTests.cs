@@ -173,6 +173,13 @@ namespace EyeProtectorPro.Tests
                 form.Show(Global.BreakType.MicroPause, false);
                 Assert.False(form.Controls["m_SkipBreakBtn"].Enabled);
                 Assert.False(form.Controls["m_CloseBtn"].Visible);
+
+                // The system close key does not skip it either.
+                int skipped = SkippedToday();
+                form.Close();
+                Assert.True(form.Visible);
+                Assert.True(WorkTimeTracker.Instance.Paused);
+                Assert.Equal(skipped, SkippedToday());
                 form.Skip();
             }
             Settings.Default.microPauseAllowSkip = allowSkip;

@@ -118,12 +118,17 @@ namespace EyeProtectorPro.Tests
         [Fact]
         public void ACorruptTimeLogStartsWithTheBackupsRows()
         {
+            RunInADomainOfItsOwn(StartWithACorruptTimeLog);
+        }
+
+        private static void RunInADomainOfItsOwn(CrossAppDomainDelegate start)
+        {
             AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
             setup.ApplicationBase = m_ProgramFolder;
             AppDomain domain = AppDomain.CreateDomain("start", null, setup);
             try
             {
-                domain.DoCallBack(StartWithACorruptTimeLog);
+                domain.DoCallBack(start);
             }
             finally
             {
@@ -137,6 +142,25 @@ namespace EyeProtectorPro.Tests
             File.WriteAllText(Global.BASE_FOLDER + "\\" + WorkTimeTracker.DATA_FILE_BACKUP, "<NewDataSet><Table1><Date>2026-12-10T00:00:00</Date>" +
                 "<Work_x0020_Time>3600</Work_x0020_Time><Break_x0020_Time>0</Break_x0020_Time></Table1></NewDataSet>");
             List<string> messages = new List<string>();
+            System.Windows.Forms.Timer answer = AnswerStartDialogs(messages);
+
+            using (MainForm main = new MainForm())
+            {
+                main.Show();
+                answer.Stop();
+
+                Assert.Single(messages);
+                Assert.Equal(TimeSpan.FromHours(1), WorkTimeTracker.Instance.GetWorkHoursForDate(new DateTime(2026, 12, 10)));
+                Assert.StartsWith("Work time today:", main.Controls.Find("m_WorkTimeLabel", true)[0].Text);
+                WorkTimeTracker.Instance.Stop();
+            }
+        }
+
+        /// <summary>
+        /// Closes the trial prompt and answers each message box with OK, keeping its text.
+        /// </summary>
+        private static System.Windows.Forms.Timer AnswerStartDialogs(List<string> messages)
+        {
             System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer();
             answer.Interval = 100;
             answer.Tick += delegate
@@ -153,17 +177,38 @@ namespace EyeProtectorPro.Tests
                 }
             };
             answer.Start();
+            return answer;
+        }
 
-            using (MainForm main = new MainForm())
-            {
-                main.Show();
-                answer.Stop();
+        /// <summary>
+        /// The log breaks off after a day that the backup also holds: the start reads the backup
+        /// alone, one row a day.
+        /// </summary>
+        [Fact]
+        public void ALogCorruptAfterSomeRowsStartsWithTheBackupsRows()
+        {
+            RunInADomainOfItsOwn(StartWithALogCorruptAfterSomeRows);
+        }
 
-                Assert.Single(messages);
-                Assert.Equal(TimeSpan.FromHours(1), WorkTimeTracker.Instance.GetWorkHoursForDate(new DateTime(2026, 12, 10)));
-                Assert.StartsWith("Work time today:", main.Controls.Find("m_WorkTimeLabel", true)[0].Text);
-                WorkTimeTracker.Instance.Stop();
-            }
+        private static void StartWithALogCorruptAfterSomeRows()
+        {
+            File.WriteAllText(Global.BASE_FOLDER + "\\timelog.dat", "<NewDataSet><Table1><Date>2026-12-10T00:00:00</Date>" +
+                "<Work_x0020_Time>5400</Work_x0020_Time><Break_x0020_Time>0</Break_x0020_Time></Table1><Table1><Date>2026-12-11");
+            File.WriteAllText(Global.BASE_FOLDER + "\\" + WorkTimeTracker.DATA_FILE_BACKUP, "<NewDataSet><Table1><Date>2026-12-10T00:00:00</Date>" +
+                "<Work_x0020_Time>3600</Work_x0020_Time><Break_x0020_Time>0</Break_x0020_Time></Table1><Table1><Date>2026-12-11T00:00:00</Date>" +
+                "<Work_x0020_Time>7200</Work_x0020_Time><Break_x0020_Time>0</Break_x0020_Time></Table1></NewDataSet>");
+            List<string> messages = new List<string>();
+            System.Windows.Forms.Timer answer = AnswerStartDialogs(messages);
+
+            WorkTimeTracker tracker = WorkTimeTracker.Instance;
+            answer.Stop();
+            // Stop writes the log again, so later tests read a whole file.
+            tracker.Start();
+            tracker.Stop();
+
+            Assert.Single(messages);
+            Assert.Equal(TimeSpan.FromHours(1), tracker.GetWorkHoursForDate(new DateTime(2026, 12, 10)));
+            Assert.Equal(TimeSpan.FromHours(2), tracker.GetWorkHoursForDate(new DateTime(2026, 12, 11)));
         }
 
         [Fact]
@@ -208,6 +253,77 @@ namespace EyeProtectorPro.Tests
             Assert.True((int)row["Work Time"] >= workedSeconds);
             Assert.Equal(DateTime.Now.Date, ((DataRow)currentRow.GetValue(tracker))["Date"]);
             Assert.True(tracker.CurrentWorkTime.TotalSeconds < 3);
+        }
+
+        [Fact]
+        public void WorkTimeCountsOnlyBetweenStartAndStop()
+        {
+            // Made as the program's first use of Instance makes it, before the main window starts it.
+            WorkTimeTracker made = (WorkTimeTracker)Activator.CreateInstance(typeof(WorkTimeTracker), true);
+            TimeSpan atMaking = made.CurrentWorkTime;
+            Thread.Sleep(2500);
+            TimeSpan notStarted = made.CurrentWorkTime;
+            made.Dispose();
+
+            WorkTimeTracker tracker = WorkTimeTracker.Instance;
+            tracker.Stop();
+            tracker.ClearWorkLog();
+            Thread.Sleep(2500);
+
+            Assert.Equal(atMaking, notStarted);
+            Assert.Equal(TimeSpan.Zero, tracker.CurrentWorkTime);
+        }
+
+        [Fact]
+        public void ClearingTheLogLeavesItsRowsInTheBackup()
+        {
+            WorkTimeTracker tracker = WorkTimeTracker.Instance;
+            tracker.Start();
+            WidgetPump.Until(() => tracker.CurrentWorkTime.TotalSeconds >= 1, 5000);
+            tracker.Stop();
+            TimeSpan worked = tracker.GetWorkHoursForDate(DateTime.Now);
+            tracker.Start();
+
+            tracker.ClearWorkLog();
+
+            DataSet backup = new DataSet();
+            backup.ReadXml(Global.BASE_FOLDER + "\\" + WorkTimeTracker.DATA_FILE_BACKUP);
+            Assert.True(worked > TimeSpan.Zero);
+            Assert.Contains(backup.Tables[0].Rows.Cast<DataRow>(), row => DateTime.Parse((string)row["Date"]).Date == DateTime.Now.Date &&
+                int.Parse((string)row["Work Time"]) == (int)worked.TotalSeconds);
+            Assert.Equal(TimeSpan.Zero, tracker.GetWorkHoursForDate(DateTime.Now));
+        }
+
+        [Fact]
+        public void RestoringTheBackupWhileTrackingReadsTheBackupsRows()
+        {
+            WorkTimeTracker tracker = WorkTimeTracker.Instance;
+            File.WriteAllText(Global.BASE_FOLDER + "\\" + WorkTimeTracker.DATA_FILE_BACKUP, "<NewDataSet><Table1><Date>2001-02-03T00:00:00</Date>" +
+                "<Work_x0020_Time>1800</Work_x0020_Time><Break_x0020_Time>0</Break_x0020_Time></Table1></NewDataSet>");
+            tracker.Start();
+
+            Assert.True(tracker.RestoreBackup());
+            Assert.Equal(TimeSpan.FromMinutes(30), tracker.GetWorkHoursForDate(new DateTime(2001, 2, 3)));
+        }
+
+        [Fact]
+        public void ABackupThatFailsToReadLeavesTheLogAndTheTracking()
+        {
+            WorkTimeTracker tracker = WorkTimeTracker.Instance;
+            string broken = Global.BASE_FOLDER + "\\broken.bak";
+            File.WriteAllText(broken, "not xml");
+            tracker.Start();
+            WidgetPump.Until(() => tracker.CurrentWorkTime.TotalSeconds >= 1, 5000);
+            tracker.Stop();
+            TimeSpan saved = tracker.GetWorkHoursForDate(DateTime.Now);
+            tracker.Start();
+
+            Assert.False(tracker.RestoreBackup(broken));
+            TimeSpan after = tracker.CurrentWorkTime;
+            Assert.True(WidgetPump.Until(() => tracker.CurrentWorkTime > after, 3000));
+            Assert.True(saved > TimeSpan.Zero);
+            Assert.Equal(saved, tracker.GetWorkHoursForDate(DateTime.Now));
+            File.Delete(broken);
         }
 
         [Fact]
