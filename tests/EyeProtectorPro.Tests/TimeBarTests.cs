@@ -49,7 +49,7 @@ namespace EyeProtectorPro.Tests
         }
 
         [Fact]
-        public void RemindersHiddenFromAnotherThreadSetTheButtonOnTheWindowsThread()
+        public void AReminderEventFromAnotherThreadSetsTheButtonOnTheWindowsThread()
         {
             Alarms.Instance.Load(false, null);
             Form window = new Form();
@@ -59,7 +59,8 @@ namespace EyeProtectorPro.Tests
             List<int> threads = new List<int>();
             bar.Controls.Find("m_ReminderBtn", true)[0].BackgroundImageChanged += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); };
 
-            Task hide = Task.Run(() => Alarms.Instance.HideAll());
+            MethodInfo fire = typeof(Alarms).GetMethod("FireVisibleEvent", BindingFlags.NonPublic | BindingFlags.Instance);
+            Task hide = Task.Run(() => fire.Invoke(Alarms.Instance, new object[] { false }));
             Assert.True(WidgetPump.Until(() => hide.IsCompleted, 5000));
 
             Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads);
