@@ -45,7 +45,7 @@ namespace EyeProtectorPro
 			}
 		}
 
-		private void passwordTextBox_KeyUp(object sender, KeyEventArgs e)
+		private void passwordTextBox_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Return)
 			{
@@ -91,7 +91,7 @@ namespace EyeProtectorPro
 			this.passwordTextBox.Size = new Size(216, 20);
 			this.passwordTextBox.TabIndex = 0;
 			this.passwordTextBox.UseSystemPasswordChar = true;
-			this.passwordTextBox.KeyUp += new KeyEventHandler(this.passwordTextBox_KeyUp);
+			this.passwordTextBox.KeyDown += new KeyEventHandler(this.passwordTextBox_KeyDown);
 			// 
 			// m_OkBtn
 			// 

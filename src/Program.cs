@@ -90,7 +90,7 @@ namespace EyeProtectorPro
                     }
                     catch (Exception ex)
                     {
-                        if (!ex.ToString().Contains("System.Object Disposed Exception"))
+                        if (!ex.ToString().Contains("System.ObjectDisposedException"))
                         {
                             Log.Instance.Write("Program.Main() - Application.Run() - " + ex.ToString(), Log.Type.Error);
                         }
@@ -253,7 +253,7 @@ namespace EyeProtectorPro
                     catch( Exception ) 
                     {
 					}
-					System.Threading.Thread.SpinWait( 15000 );
+					System.Threading.Thread.Sleep( 15000 );
 					// The recursive call passes false, so recursion goes at most one level deep
 					// and the second check never tries to start the service.
 					return CheckService( false );

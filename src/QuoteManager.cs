@@ -95,7 +95,7 @@ namespace EyeProtectorPro
 
         /// <summary>
         /// In the old format an entry spans several non-blank lines, the quote first and the source
-        /// second, and a blank line ends it.
+        /// second, and a blank line or the end of the file ends it.
         /// </summary>
         public static List<QuoteInfo> LoadOldQuoteFormat()
         {
@@ -110,7 +110,7 @@ namespace EyeProtectorPro
                 string[] lines = quoteText.Split('\n');
                 string quote = "";
                 string[] parts;
-                foreach (string str in lines)
+                foreach (string str in lines.Concat(new[] { "" }))
                 {
                     if (str.Trim().Length == 0)
                     {
@@ -169,9 +169,9 @@ namespace EyeProtectorPro
             List<QuoteInfo> quoteList = LoadQuotes();
             
             // The tick count is truncated to int for the seed. Next's upper bound is exclusive, so
-            // the index runs from 0 to Count - 1.
+            // the index runs from 0 to Count - 1. A file with no entries gives an empty quote.
             Random random = new Random((int)DateTime.Now.Ticks);
-            QuoteInfo result = quoteList[random.Next(0, quoteList.Count)];
+            QuoteInfo result = quoteList.Count > 0 ? quoteList[random.Next(0, quoteList.Count)] : new QuoteInfo("", "");
 
             return result;
         }

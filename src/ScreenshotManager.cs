@@ -89,13 +89,17 @@ namespace EyeProtectorPro
 
                 result = false;
 
-                // Returns true and points at the new path only if no exception is thrown. Any
-                // failure is logged and shown to the user, and the old path is kept.
+                // Returns true and points at the new path only if the file is moved. Any failure
+                // is logged and shown to the user, and the old path is kept, as it is when the user
+                // keeps the file already there.
                 try
                 {
                     if (File.Exists(path + FILENAME)){
-                        if (MessageBox.Show("Screenshot Info file already exists! Overwrite?", "Overwrite?", MessageBoxButtons.YesNo) == DialogResult.Yes)
-                            File.Move(_dataSetFilename, path + FILENAME);                             
+                        if (MessageBox.Show("Screenshot Info file already exists! Overwrite?", "Overwrite?", MessageBoxButtons.YesNo) == DialogResult.Yes){
+                            File.Copy(_dataSetFilename, path + FILENAME, true);
+                            File.Delete(_dataSetFilename);
+                        }else
+                            return result;
                     }else{
                         File.Move(_dataSetFilename, path + FILENAME);                                         
                     }

@@ -43,7 +43,9 @@ namespace EyeProtectorPro
 				smtp.UseDefaultCredentials = false;
 				smtp.Credentials = new NetworkCredential(FROM, PASS);
 				// send the message
-				smtp.Send(mail);
+				using (mail)
+				using (smtp)
+					smtp.Send(mail);
 				MessageBox.Show("Error report sent. Thank you.");
 				Log.Instance.Clear();
 			}

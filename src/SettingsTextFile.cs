@@ -23,7 +23,7 @@ namespace EyeProtectorPro
                 {
                     SettingsPropertyValue value = (SettingsPropertyValue)ie.Current;
                     // Values are written with ToString, and Import parses those text forms back.
-                    // Import reads only the first three ';' parts of a line.
+                    // Import splits a line at its first two ';', so a value may hold ';' itself.
                     stream.WriteLine(value.Property.Name +";"+ value.Property.PropertyType.Name + ";" + value.PropertyValue);
                 }
             }
@@ -43,7 +43,7 @@ namespace EyeProtectorPro
                 while (!stream.EndOfStream)
                 {
                     string line = stream.ReadLine();
-                    string[] parts = line.Split(';');
+                    string[] parts = line.Split(new char[] { ';' }, 3);
                     try
                     {
                         properties.Add(parts[0]);

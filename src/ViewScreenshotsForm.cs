@@ -273,7 +273,7 @@ namespace EyeProtectorPro
 				{
 					// Setting a value outside the scroll range throws; the catch leaves the
 					// position unchanged.
-					m_LayoutPanel.VerticalScroll.Value += 1;
+					m_LayoutPanel.VerticalScroll.Value -= 1;
 				}
 				catch (Exception) { }
 			}
@@ -281,7 +281,7 @@ namespace EyeProtectorPro
 			{
 				try 
 				{
-					m_LayoutPanel.VerticalScroll.Value -= 1;
+					m_LayoutPanel.VerticalScroll.Value += 1;
 				}
 				catch (Exception) { }
 			}		

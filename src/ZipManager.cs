@@ -42,8 +42,8 @@ namespace EyeProtectorPro
 		private void CreateLoadZipFile()
 		{
 			// The legacy file name is renamed before the path is chosen, so earlier data is kept
-			// under the current name.
-			if (File.Exists(Global.BASE_FOLDER + OLDFILENAME))
+			// under the current name, unless a file by the current name is already there.
+			if (File.Exists(Global.BASE_FOLDER + OLDFILENAME) && !File.Exists(Global.BASE_FOLDER + FILENAME))
 			{
 				File.Move(Global.BASE_FOLDER + OLDFILENAME, Global.BASE_FOLDER + FILENAME);
 			}
@@ -72,7 +72,8 @@ namespace EyeProtectorPro
 		}
 
 		/// <summary>
-		/// Returns false, after logging and showing a message, when the move throws.
+		/// Returns false, after logging and showing a message, when the move throws, and when the
+		/// user keeps the file already in the folder.
 		/// </summary>
 		public bool MoveDataFile(string path)
 		{
@@ -85,7 +86,12 @@ namespace EyeProtectorPro
 					{
 						if (MessageBox.Show("Screenshot File already exists! Overwrite?", "Overwrite?", MessageBoxButtons.YesNo) == DialogResult.Yes)
 						{
-							File.Move(m_DataFilename, path + FILENAME);
+							File.Copy(m_DataFilename, path + FILENAME, true);
+							File.Delete(m_DataFilename);
+						}
+						else
+						{
+							return success;
 						}
 					}
 					else

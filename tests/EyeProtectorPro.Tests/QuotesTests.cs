@@ -91,6 +91,14 @@ namespace EyeProtectorPro.Tests
         }
 
         [Fact]
+        public void RandomQuoteOfAQuotesFileWithEveryEntryDeletedIsEmpty()
+        {
+            QuoteManager.SaveQuotes(new System.Collections.Generic.List<QuoteInfo>());
+            Assert.Equal(" - ", QuoteManager.GetRandomQuote().ToString());
+            QuoteManager.RestoreDefaultQoutes();
+        }
+
+        [Fact]
         public void NewQuoteFormRefusesAnEmptyQuoteOrSource()
         {
             using (NewQuoteForm form = new NewQuoteForm())

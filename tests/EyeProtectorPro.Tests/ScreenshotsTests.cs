@@ -298,5 +298,78 @@ namespace EyeProtectorPro.Tests
                 ZipManager.Instance.RemoveFile("moved.txt");
             }
         }
+
+        /// <summary>
+        /// A new folder that already holds a file of this name, with the text "old".
+        /// </summary>
+        private static string FolderWith(string name)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, name), "old");
+            return folder;
+        }
+
+        /// <summary>
+        /// Runs the move, giving the answer to its prompt and to a failure message after it.
+        /// </summary>
+        private static bool MoveAnswering(DialogResult answer, Func<string, bool> move, string folder)
+        {
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        modal.DialogResult = answer;
+                    }
+                };
+                timer.Start();
+                return move(folder);
+            }
+        }
+
+        [Fact]
+        public void DataFileMovedOntoAnExistingOneReplacesItOnYesAndStaysWhereItIsOnNo()
+        {
+            string no = FolderWith("screens.dat"), yes = FolderWith("screens.dat");
+            string baseFile = Path.Combine(Path.GetFullPath(Global.BASE_FOLDER), "screens.dat");
+            ZipManager.Instance.AddFile("moved.txt", new MemoryStream(Encoding.UTF8.GetBytes("kept")));
+            try
+            {
+                Assert.False(MoveAnswering(DialogResult.No, ZipManager.Instance.MoveDataFile, no));
+                Assert.True(MoveAnswering(DialogResult.Yes, ZipManager.Instance.MoveDataFile, yes));
+                Assert.Equal("old", File.ReadAllText(Path.Combine(no, "screens.dat")));
+                Assert.False(File.Exists(baseFile));
+                MemoryStream content = new MemoryStream();
+                ZipManager.Instance.GetFile(content, "moved.txt");
+                Assert.Equal("kept", Encoding.UTF8.GetString(content.ToArray()));
+            }
+            finally
+            {
+                MoveAnswering(DialogResult.Yes, ZipManager.Instance.MoveDataFile, Global.BASE_FOLDER);
+                ZipManager.Instance.RemoveFile("moved.txt");
+            }
+
+            // Nothing names the screenshot info file yet, so the test names one.
+            System.Reflection.FieldInfo info = typeof(ScreenshotManager).GetField("_dataSetFilename", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            string mine = Path.Combine(FolderWith("screeninfo.dat"), "screeninfo.dat");
+            File.WriteAllText(mine, "mine");
+            info.SetValue(ScreenshotManager.Instance, mine);
+            try
+            {
+                Assert.False(MoveAnswering(DialogResult.No, ScreenshotManager.Instance.MoveDataFile, FolderWith("screeninfo.dat")));
+                Assert.Equal(mine, info.GetValue(ScreenshotManager.Instance));
+                yes = FolderWith("screeninfo.dat");
+                Assert.True(MoveAnswering(DialogResult.Yes, ScreenshotManager.Instance.MoveDataFile, yes));
+                Assert.Equal("mine", File.ReadAllText(Path.Combine(yes, "screeninfo.dat")));
+                Assert.False(File.Exists(mine));
+            }
+            finally
+            {
+                info.SetValue(ScreenshotManager.Instance, null);
+            }
+        }
     }
 }

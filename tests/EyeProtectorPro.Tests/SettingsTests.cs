@@ -142,6 +142,29 @@ namespace EyeProtectorPro.Tests
         }
 
         [Fact]
+        public void EnterThatClosesTheWrongPasswordMessageDoesNotShowItAgain()
+        {
+            int shown = 0;
+            using (PasswordForm form = new PasswordForm())
+            {
+                form.Show();
+                TextBox box = Find<TextBox>(form, "passwordTextBox");
+                box.Text = "wrong";
+                // Enter pressed and released in the box, then the release of the Enter that closed
+                // the message.
+                foreach (string key in new[] { "OnKeyDown", "OnKeyUp", "OnKeyUp" })
+                {
+                    using (ScreenshotsTests.AnswerModal(message => { shown++; message.Close(); }))
+                    {
+                        typeof(Control).GetMethod(key, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(box, new object[] { new KeyEventArgs(Keys.Return) });
+                    }
+                }
+            }
+            Assert.Equal(1, shown);
+        }
+
+        [Fact]
         public void SchemeTwoChosenOnTheSoundsPagePlaysSchemeTwosFiles()
         {
             try
