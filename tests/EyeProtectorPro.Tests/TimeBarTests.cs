@@ -51,7 +51,6 @@ namespace EyeProtectorPro.Tests
         [Fact]
         public void AReminderEventFromAnotherThreadSetsTheButtonOnTheWindowsThread()
         {
-            Alarms.Instance.Load(false, null);
             Form window = new Form();
             MainGuiTimeBar bar = new MainGuiTimeBar();
             window.Controls.Add(bar);
