@@ -87,10 +87,8 @@ namespace EyeProtectorPro
             {
                 try
                 {
-                    int count = 0;
                     var rows = m_Table.Select("removed='false' AND visible='true'");
-                    count = rows.Length;
-                    return count;
+                    return rows.Length;
                 }
                 catch (Exception)
                 {
@@ -118,10 +116,9 @@ namespace EyeProtectorPro
                 {
                     if (!(bool)row["removed"])
                     {
-                        AlarmForm form = null;
                         // Rows that already have a form are skipped, so a second Load adds no
                         // duplicate windows.
-                        form = m_Forms.Find(x => x.ID == (int)row["id"]);
+                        AlarmForm form = m_Forms.Find(x => x.ID == (int)row["id"]);
                         if (form == null)
                         {
                             Point pt = Point.Empty;

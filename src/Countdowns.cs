@@ -70,10 +70,8 @@ namespace EyeProtectorPro
         {
             get
             {
-                int count = 0;
                 System.Data.DataRow[] rows = m_Table.Select("removed='false' AND visible='true'");
-                count = rows.Length;
-                return count;
+                return rows.Length;
                 
             }
         }
@@ -98,10 +96,9 @@ namespace EyeProtectorPro
                 {
                     if (!(bool)row["removed"])
                     {
-                        CountdownForm form = null;
                         // Rows that already have a form are skipped, so calling Load again only
                         // adds forms for rows that are new since the last call.
-                        form = m_Forms.Find(x => x.ID == ((int)row["id"]));
+                        CountdownForm form = m_Forms.Find(x => x.ID == ((int)row["id"]));
                         if (form == null)
                         {
                             Point point = Point.Empty;
