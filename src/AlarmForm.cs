@@ -165,22 +165,22 @@ namespace EyeProtectorPro
 		{
 			// Hours, Minutes and Seconds are parts of the span, so the time label shows only what
 			// remains beyond whole days. It goes negative once the target has passed.
-			TimeSpan	diff3	= TargetDateTime.Subtract(DateTime.Now);
+			TimeSpan	diff	= TargetDateTime.Subtract(DateTime.Now);
 
 			//set the vital texboxes on the "cube" that contain important numbers.
 			this.UIThreadInvoke(() => {
                                    m_TimeLbl.Text	= String.Format(
                                        "{0:00} :  {1:00} : {2:00}"
-                                                                , diff3.Hours, diff3.Minutes, diff3.Seconds);
+                                                                , diff.Hours, diff.Minutes, diff.Seconds);
                                });
 			// Months and days are approximated from the current month's length. 45 days left in a
 			// 30-day month shows 1 and 15.
-			int month = (diff3.Days % 365) / DateTime.DaysInMonth(
+			int month = (diff.Days % 365) / DateTime.DaysInMonth(
 			    DateTime.Now.Year, DateTime.Now.Month);
 			this.UIThreadInvoke(() => {
 			                        m_MonthLbl.Text	= month.ToString();
 			                    });
-			int day = diff3.Days % DateTime.DaysInMonth(DateTime.Now.Year
+			int day = diff.Days % DateTime.DaysInMonth(DateTime.Now.Year
 			                                            , DateTime.Now.Month);
 			this.UIThreadInvoke(() => {
 			                        m_DayLbl.Text	= day.ToString();
