@@ -68,8 +68,7 @@ namespace EyeProtectorPro
 				DateTime now		= DateTime.Now;
 				// Only the clock time is kept and seconds are dropped. If that time has already
 				// passed today, the first tick fires the alarm.
-				DateTime newTarget  = new DateTime(now.Year, now.Month, now.Day, TargetDateTime.Hour, TargetDateTime.Minute, 0);
-				TargetDateTime = newTarget;
+				TargetDateTime = new DateTime(now.Year, now.Month, now.Day, TargetDateTime.Hour, TargetDateTime.Minute, 0);
 			}
 				
 			m_Reminder = TargetDateTime;
