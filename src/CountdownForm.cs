@@ -121,7 +121,7 @@ namespace EyeProtectorPro
 
             // A year is counted as 365 days, and months use the length of the current month. For
             // example, 400 days in a 30-day month shows 1 year, 1 month, 5 days.
-            int years = (int)val.Days / 365;
+            int years = val.Days / 365;
             this.UIThreadInvoke(() => m_YearLbl.Text = years.ToString());
 
 
