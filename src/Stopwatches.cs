@@ -78,13 +78,11 @@ namespace EyeProtectorPro
         {
             get
             {
-                int count = 0;
                 // Counts stored rows that are both kept and flagged visible. ShowAll and HideAll
                 // leave this number unchanged.
                 DataRow[] rowArray = m_Table.Select("removed='false' AND visible='true'");
-                count = rowArray.Length;
 
-                return count;
+                return rowArray.Length;
             }
         }
 

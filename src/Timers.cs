@@ -92,13 +92,9 @@ namespace EyeProtectorPro
         {
             get
             {
-                int count = 0;
-
                 DataRow[] rows = m_Table.Select("removed='false' AND visible='true'");
 
-                count = rows.Length;
-
-                return count;
+                return rows.Length;
             }
         }
 
