@@ -114,9 +114,7 @@ namespace EyeProtectorPro
                 {
                     if (!(bool)r["removed"])
                     {
-                        TimerForm form = null;
-
-                        form = m_Forms.Find(x => x.ID == (int)r["id"]);
+                        TimerForm form = m_Forms.Find(x => x.ID == (int)r["id"]);
 
                         if (form == null)
                         {
@@ -311,9 +309,7 @@ namespace EyeProtectorPro
 
                     DB_Manager.Instance.Save(true);
 
-                    TimerForm form = null;
-
-                    form = m_Forms.Find(x => x.ID == (int)rows[0]["id"]);
+                    TimerForm form = m_Forms.Find(x => x.ID == (int)rows[0]["id"]);
 
                     if (form != null)
                     {
@@ -340,9 +336,7 @@ namespace EyeProtectorPro
 
                 if (rows.Length > 0)
                 {
-                    TimerForm form = null;
-
-                    form = m_Forms.Find(x => x.ID == (int)rows[0]["id"]);
+                    TimerForm form = m_Forms.Find(x => x.ID == (int)rows[0]["id"]);
 
                     if (form != null)
                     {
@@ -580,9 +574,7 @@ namespace EyeProtectorPro
 
                 if (rows.Length > 0)
                 {
-                    TimerForm form = null;
-
-                    form = m_Forms.Find(x => x.ID == (int)rows[0]["id"]);
+                    TimerForm form = m_Forms.Find(x => x.ID == (int)rows[0]["id"]);
 
                     if (form != null)
                     {
