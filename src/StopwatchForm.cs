@@ -82,7 +82,7 @@ namespace EyeProtectorPro
         /// Nulling the timer makes this teardown run only once. It is stopped first, so time does
         /// not advance while the note dialog is open.
         /// </summary>
-        private void ClockForm_FormClosing( object sender, FormClosingEventArgs e )
+        private void StopwatchForm_FormClosing( object sender, FormClosingEventArgs e )
         {
             if( m_SecondsTicker != null )
             {
@@ -485,7 +485,7 @@ namespace EyeProtectorPro
             this.DoubleClick += new System.EventHandler(this.StopwatchForm_DoubleClick);
             this.VisibleChanged += new System.EventHandler(this.StopwatchForm_VisibleChanged);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form_MouseDown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ClockForm_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.StopwatchForm_FormClosing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form_MouseMove);
             this.LocationChanged += new System.EventHandler(this.StopwatchForm_LocationChanged);
             this.contextMenuStrip1.ResumeLayout(false);
