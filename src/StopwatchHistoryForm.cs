@@ -90,8 +90,8 @@ namespace EyeProtectorPro
             {
                 try
                 {
-                    TimeSpan it = new TimeSpan((long)e.Value);
-                    e.Value = string.Format("{0}h {1}m {2}s", (int)it.TotalHours, it.Minutes, it.Seconds);
+                    TimeSpan span = new TimeSpan((long)e.Value);
+                    e.Value = string.Format("{0}h {1}m {2}s", (int)span.TotalHours, span.Minutes, span.Seconds);
                     e.FormattingApplied = true;
                 }
                 catch (FormatException)
