@@ -80,13 +80,9 @@ namespace EyeProtectorPro
         {
             get
             {
-                int count = 0;
                 // Counts stored rows flagged visible, not open forms, so ShowAll and HideAll do
                 // not change this number.
-                DataRow[] rowArray = m_Table.Select("visible='true'");
-                count = rowArray.Length;
-
-                return count;
+                return m_Table.Select("visible='true'").Length;
             }
         }
 
@@ -312,7 +308,6 @@ namespace EyeProtectorPro
 
             lock (m_Lock)
             {
-                form = null;
                 form = m_Forms.Find(x => x.ID == id);
                 //form is null if not found
             }
