@@ -202,9 +202,9 @@ namespace EyeProtectorPro
         {
             if (ID != -1)
             {
-                EditForm clockForm = new EditForm();
-                clockForm.ShowDialog(TimeManagerForm.Tab.Clocks);
-                clockForm.Dispose();
+                EditForm form = new EditForm();
+                form.ShowDialog(TimeManagerForm.Tab.Clocks);
+                form.Dispose();
             }
             else
                 MessageBox.Show("Can't edit preview clock");
