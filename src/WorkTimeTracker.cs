@@ -84,12 +84,11 @@ namespace EyeProtectorPro
 
         /// <summary>
         /// Load order: the log in BASE_FOLDER, then an older log in the working directory, then the
-        /// backup, and finally an empty dataset. Here createNewDataSet = false means the loaded
-        /// data is thrown away and rebuilt.
+        /// backup, and finally an empty dataset.
         /// </summary>
         private WorkTimeTracker()
         {
-            bool createNewDataSet = true;
+            bool keepLoadedData = true;
 
             // create new dataset
             CreateDataSet();
@@ -127,17 +126,17 @@ namespace EyeProtectorPro
                     {
                         MessageBox.Show("Time log backup data is corrupted or is missing. Data reset");
                         Log.Instance.Write("Backup time log data is corrupted or log is missing - " + e.ToString(), Log.Type.Normal);
-                        createNewDataSet = false;
+                        keepLoadedData = false;
                     }
                 }
                 else
                 {
                     Log.Instance.Write("WorkTimeTracker.WorkTimeTracker() - " + ex.ToString(), Log.Type.Normal);
                     MessageBox.Show("Time log backup data is corrupted or is missing. Data reset");
-                    createNewDataSet = false;
+                    keepLoadedData = false;
                 }
 
-                if (!createNewDataSet)
+                if (!keepLoadedData)
                 {
                     // create new dataset
                     _timeLogDataSet = null;
