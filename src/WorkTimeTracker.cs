@@ -411,9 +411,8 @@ namespace EyeProtectorPro
         public List<TimeSpan> GetWorkHoursForDateRange(DateTime start, DateTime end)
         {
             // get string representation of our dates
-            DateTime dt = start.Date;
             // Month-first order, as the #...# date literals in DataTable filters expect.
-            string startDate = dt.ToString("MM-dd-yyyy");
+            string startDate = start.Date.ToString("MM-dd-yyyy");
 
             string endDate = end.Date.ToString("MM-dd-yyyy");
 
