@@ -182,10 +182,10 @@ namespace EyeProtectorPro
         /// seconds worked and a 5-minute snooze, the limit becomes 29100 seconds. SetWorkLimit caps
         /// it at 86340 and raises WorkLimitChanged in seconds.
         /// </summary>
-        private void UpdateWorkLimit(int p, WorkTimeTracker.TimeUnit timeUnit)
+        private void UpdateWorkLimit(int time, WorkTimeTracker.TimeUnit timeUnit)
         {
             // perform calculation
-            int totalSeconds = p * (int)timeUnit;
+            int totalSeconds = time * (int)timeUnit;
 
             // get current worked time
             int currentWorkedTime = (int)m_Tracker.CurrentWorkTime.TotalSeconds;
