@@ -115,12 +115,6 @@ namespace EyeProtectorPro
 		{
 			TimeSpan t = TimeSpan.FromSeconds(breakProgressBar.Value / 10);
 			string timeString = "";
-			int hours = t.Hours;
-			hours.ToString();
-			int minutes = t.Minutes;
-			minutes.ToString();
-			int seconds = t.Seconds;
-			seconds.ToString();
 			if (t.Hours > 0)
 			{
 				timeString += t.Hours.ToString() + ":";
