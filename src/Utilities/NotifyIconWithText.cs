@@ -202,8 +202,7 @@ namespace Utilities
 		{
 			set
 			{
-				Point setpoint = new Point(Convert.ToInt32(value.X * (double)SystemInformation.SmallIconSize.Width / 16), Convert.ToInt32(Math.Ceiling( value.Y* (double)SystemInformation.SmallIconSize.Width / 16 )));
-				textPosition = setpoint;
+				textPosition = new Point(Convert.ToInt32(value.X * (double)SystemInformation.SmallIconSize.Width / 16), Convert.ToInt32(Math.Ceiling( value.Y* (double)SystemInformation.SmallIconSize.Width / 16 )));
 			}
 			get
 			{
