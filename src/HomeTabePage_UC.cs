@@ -43,10 +43,9 @@ namespace EyeProtectorPro {
 
         private void m_NotesBtn_Click(object sender, EventArgs e) {
             if (TimeManager != null) {
-                // The cast picks the overload that takes a SettingsSavedEventHandler, and null
-                // means no callback when settings are saved. Every tile opens the Utilities
+                // null means no callback when settings are saved. Every tile opens the Utilities
                 // section, and only the tab passed to SetTab differs.
-                Global.SettingsShowForm((SettingsSavedEventHandler)null, Forms.SettingsTabID.Utilities);
+                Global.SettingsShowForm(null, Forms.SettingsTabID.Utilities);
                 TimeManager.SetTab(TimeManagerForm.Tab.Notes);
             }
         }
@@ -54,7 +53,7 @@ namespace EyeProtectorPro {
         private void m_ClockBtn_Click(object sender, EventArgs e) {
             if (TimeManager != null)
             {
-                Global.SettingsShowForm((SettingsSavedEventHandler)null, Forms.SettingsTabID.Utilities);
+                Global.SettingsShowForm(null, Forms.SettingsTabID.Utilities);
                 TimeManager.SetTab(TimeManagerForm.Tab.Clocks);
             }
             
@@ -63,7 +62,7 @@ namespace EyeProtectorPro {
         private void m_TimerBtn_Click(object sender, EventArgs e) {
             if (TimeManager != null)
             {
-                Global.SettingsShowForm((SettingsSavedEventHandler)null, Forms.SettingsTabID.Utilities);
+                Global.SettingsShowForm(null, Forms.SettingsTabID.Utilities);
                 TimeManager.SetTab(TimeManagerForm.Tab.Timers);
             }
         }
@@ -71,7 +70,7 @@ namespace EyeProtectorPro {
         private void m_StopwatchBtn_Click(object sender, EventArgs e) {
             if (TimeManager != null)
             {
-                Global.SettingsShowForm((SettingsSavedEventHandler)null, Forms.SettingsTabID.Utilities);
+                Global.SettingsShowForm(null, Forms.SettingsTabID.Utilities);
                 TimeManager.SetTab(TimeManagerForm.Tab.Stopwatches);
             }
         }
@@ -79,7 +78,7 @@ namespace EyeProtectorPro {
         private void m_CountdownBtn_Click(object sender, EventArgs e) {
             if (TimeManager != null)
             {
-                Global.SettingsShowForm((SettingsSavedEventHandler)null, Forms.SettingsTabID.Utilities);
+                Global.SettingsShowForm(null, Forms.SettingsTabID.Utilities);
                 TimeManager.SetTab(TimeManagerForm.Tab.Countdowns);
             }
         }
@@ -90,7 +89,7 @@ namespace EyeProtectorPro {
         private void m_AlarmBtn_Click(object sender, EventArgs e) {
             if (TimeManager != null)
             {
-                Global.SettingsShowForm((SettingsSavedEventHandler)null, Forms.SettingsTabID.Utilities);
+                Global.SettingsShowForm(null, Forms.SettingsTabID.Utilities);
                 TimeManager.SetTab(TimeManagerForm.Tab.Reminders);
             }
         }
