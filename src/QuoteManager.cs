@@ -32,10 +32,9 @@ namespace EyeProtectorPro
         /// </summary>
         public static void RestoreDefaultQoutes()
         {
-            string defaultQuotes = Properties.Resources.quotes;
             using (StreamWriter sw = new StreamWriter(filePaths[QuoteType.Quote], false))
             {
-                sw.Write(defaultQuotes);
+                sw.Write(Properties.Resources.quotes);
             }
         }
 
@@ -103,9 +102,8 @@ namespace EyeProtectorPro
             TextReader reader = null;
             try
             {
-                string quoteText = "";
                 reader = new StreamReader(filePaths[QuoteType.Quote]);
-                quoteText = reader.ReadToEnd();
+                string quoteText = reader.ReadToEnd();
 
                 string[] lines = quoteText.Split('\n');
                 string quote = "";
@@ -171,9 +169,7 @@ namespace EyeProtectorPro
             // The tick count is truncated to int for the seed. Next's upper bound is exclusive, so
             // the index runs from 0 to Count - 1. A file with no entries gives an empty quote.
             Random random = new Random((int)DateTime.Now.Ticks);
-            QuoteInfo result = quoteList.Count > 0 ? quoteList[random.Next(0, quoteList.Count)] : new QuoteInfo("", "");
-
-            return result;
+            return quoteList.Count > 0 ? quoteList[random.Next(0, quoteList.Count)] : new QuoteInfo("", "");
         }
 
         /// <summary>
@@ -305,9 +301,7 @@ namespace EyeProtectorPro
             if (quoteList.Count > 0)
             {
                 Random random = new Random((int)DateTime.Now.Ticks);
-                QuoteInfo result = quoteList[random.Next(0, quoteList.Count)];
-
-                return result;
+                return quoteList[random.Next(0, quoteList.Count)];
             }
             else
             {
