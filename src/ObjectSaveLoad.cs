@@ -38,15 +38,15 @@ namespace EyeProtectorPro
         /// <summary>
         /// An empty string, a null argument or bad data all give null.
         /// </summary>
-        public static object Load(string obj)
+        public static object Load(string serializedData)
         {
             object returnObj = null;
             try
             {
-                if (obj != "")
+                if (serializedData != "")
                 {
                     using (MemoryStream memoryStream =
-                    new MemoryStream(Convert.FromBase64String(obj)))
+                    new MemoryStream(Convert.FromBase64String(serializedData)))
                     {
                         BinaryFormatter binaryFormatter = new BinaryFormatter();
                         returnObj = binaryFormatter.Deserialize(memoryStream);
