@@ -211,15 +211,13 @@ namespace EyeProtectorPro
 				return;
 			}
 			
-			// Here n is a month node, so this loop walks its day nodes and the inner loop the
-			// capture nodes below them.
-			foreach (TreeNode monthNode in n.Nodes)
+			foreach (TreeNode dayNode in n.Nodes)
 			{
-				foreach (TreeNode dayNode in monthNode.Nodes)
+				foreach (TreeNode picNode in dayNode.Nodes)
 				{
-					if (dayNode.Tag != null)
+					if (picNode.Tag != null)
 					{
-						ImageInfo imageInfo = (ImageInfo)dayNode.Tag;
+						ImageInfo imageInfo = (ImageInfo)picNode.Tag;
 						ScreenshotManager.Instance.RemoveScreenshot(imageInfo.FileName);
 					}
 				}
@@ -237,17 +235,15 @@ namespace EyeProtectorPro
 				return;
 			}
 			
-			// Here n is a year node; the loops walk months, then days, then the capture nodes that
-			// carry an ImageInfo.
-			foreach (TreeNode yearNode in n.Nodes)
+			foreach (TreeNode monthNode in n.Nodes)
 			{
-				foreach (TreeNode monthNode in yearNode.Nodes)
+				foreach (TreeNode dayNode in monthNode.Nodes)
 				{
-					foreach (TreeNode dayNode in monthNode.Nodes)
+					foreach (TreeNode picNode in dayNode.Nodes)
 					{
-						if (dayNode.Tag != null)
+						if (picNode.Tag != null)
 						{
-							ImageInfo imageInfo = (ImageInfo)dayNode.Tag;
+							ImageInfo imageInfo = (ImageInfo)picNode.Tag;
 							ScreenshotManager.Instance.RemoveScreenshot(imageInfo.FileName);
 						}
 					}
@@ -513,8 +509,8 @@ namespace EyeProtectorPro
 			
 			// Capture nodes have no key; their Tag is what marks them as captures for the other
 			// handlers.
-			TreeNode nUrl = nDay.Nodes.Add(hourMinuteAMPM);
-			nUrl.Tag = imageInfo;
+			TreeNode nPic = nDay.Nodes.Add(hourMinuteAMPM);
+			nPic.Tag = imageInfo;
 			
 			nYear.Expand();
 			nMon.Expand();
