@@ -151,11 +151,11 @@ namespace EyeProtectorPro
                 }
 
                 int daysToKeepPictures = Properties.Settings.Default.DaysToKeepPictures;
-                DateTime now;
+                DateTime cutoff;
 
                 // Cutoff moment. For example, with 7 days, anything created at or before this time
                 // a week ago goes. Zero removes everything created up to now.
-                now = DateTime.Now.Subtract(new System.TimeSpan(daysToKeepPictures, 0, 0, 0));
+                cutoff = DateTime.Now.Subtract(new System.TimeSpan(daysToKeepPictures, 0, 0, 0));
 
                 try
                 {
@@ -166,12 +166,9 @@ namespace EyeProtectorPro
                         FileInfo[] files = di.GetFiles("*.jpg");
                         foreach (FileInfo file in files)
                         {
-                            int result;
-
-                            // Age is judged by the thumbnail's creation time. A result of 0 or
-                            // less means created at or before the cutoff.
-                            result = DateTime.Compare(file.CreationTime, now);
-                            if (result <= 0)
+                            // Age is judged by the thumbnail's creation time. A comparison of 0
+                            // or less means created at or before the cutoff.
+                            if (DateTime.Compare(file.CreationTime, cutoff) <= 0)
                             {
                                 try
                                 {
