@@ -121,14 +121,13 @@ namespace EyeProtectorPro
 				{
 					using (ZipFile zip = ZipFile.Read(m_DataFilename))
 					{
-						string filename = name;
-						if (!zip.ContainsEntry(filename))
+						if (!zip.ContainsEntry(name))
 						{
 							// Rewinds in case the caller left the position at the end, which would
 							// store an empty entry. A name already in the archive is left
 							// unchanged.
 							inStream.Seek(0, SeekOrigin.Begin);
-							zip.AddEntry(filename, inStream);
+							zip.AddEntry(name, inStream);
 							zip.Save();
 						}
 					}
