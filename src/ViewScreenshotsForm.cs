@@ -466,8 +466,7 @@ namespace EyeProtectorPro
 		
 		private void AddPicToMenu(ImageInfo imageInfo)
 		{	
-			int year = imageInfo.Date.Year;
-			string sYear = year.ToString();
+			string sYear = imageInfo.Date.Year.ToString();
 			string monthName = imageInfo.Date.ToString("MMMM");
 			string day = imageInfo.Date.Day.ToString();
 			string hourMinuteAMPM = imageInfo.Date.ToString("hh:mm tt");
