@@ -45,7 +45,7 @@ namespace EyeProtectorPro.Tests
         public void PauseStopsWorkTimeCountsBreakTimeAndHidesAtTheEnd()
         {
             int duration = Settings.Default.microPauseBreakDuration;
-            Settings.Default.microPauseBreakDuration = 2;
+            Settings.Default.microPauseBreakDuration = 4;
             WorkTimeTracker.Instance.Start();
             TimeSpan breakBefore = BreakTracker.Instance.GetBreakForDate(DateTime.Today);
             using (MainForm main = new MainForm())
@@ -55,15 +55,17 @@ namespace EyeProtectorPro.Tests
 
                 Assert.True(form.Visible);
                 Assert.Equal("Pause", form.Controls["breakTypeLabel"].Text);
-                Assert.Equal(20, ((ProgressBar)form.Controls["breakProgressBar"]).MaxValue);
+                Assert.Equal(40, ((ProgressBar)form.Controls["breakProgressBar"]).MaxValue);
                 Assert.True(WorkTimeTracker.Instance.Paused);
 
                 Pump(() => !form.Visible, 8000);
 
                 Assert.False(form.Visible);
-                Assert.Equal(work, WorkTimeTracker.Instance.CurrentWorkTime);
+                // A tick already under way as the break starts, and one just after it ends, may each
+                // still count a second.
+                Assert.InRange(WorkTimeTracker.Instance.CurrentWorkTime - work, TimeSpan.Zero, TimeSpan.FromSeconds(2));
                 Assert.False(WorkTimeTracker.Instance.Paused);
-                Assert.True(BreakTracker.Instance.GetBreakForDate(DateTime.Today) >= breakBefore + TimeSpan.FromSeconds(2));
+                Assert.True(BreakTracker.Instance.GetBreakForDate(DateTime.Today) >= breakBefore + TimeSpan.FromSeconds(4));
             }
             Settings.Default.microPauseBreakDuration = duration;
         }

@@ -214,6 +214,10 @@ namespace EyeProtectorPro.Tests
         [Fact]
         public void AReachedWorkLimitIsReportedAndCappedBelowOneDay()
         {
+            // Mono posts every WinForms synchronization-context message to the thread that made the
+            // process's first control. The limit window is made on the tracker's timer thread, so a
+            // control is made on this thread first.
+            new Control().Dispose();
             WorkTimeTracker tracker = WorkTimeTracker.Instance;
             tracker.Start();
             WidgetPump.Until(() => tracker.CurrentWorkTime.TotalSeconds >= 2, 5000);
@@ -225,7 +229,7 @@ namespace EyeProtectorPro.Tests
             bool reached = WidgetPump.Until(() => tracker.WorkLimitReached, 5000);
             WorkLimitReachedForm limitForm = null;
             WidgetPump.Until(() => (limitForm = (WorkLimitReachedForm)typeof(WorkTimeTracker)
-                .GetField("m_WorkLimitReachedForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tracker)) != null, 5000);
+                .GetField("m_WorkLimitReachedForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tracker)) != null && limitForm.Visible, 5000);
             tracker.SetWorkLimit(8, WorkTimeTracker.TimeUnit.Hours);
             if (limitForm != null) limitForm.UIThreadInvoke(() => limitForm.Close());
 
