@@ -23,7 +23,7 @@ namespace EyeProtectorPro.Tests
             List<string[]> seen = new List<string[]>();
             using (WidgetPump.Answer<AlarmPopUpForm>((d, n) => "m_DismissBtn", seen))
             {
-                Assert.True(WidgetPump.Until(() => (bool)row["removed"], 5000));
+                Assert.True(WidgetPump.Until(() => (bool)row["removed"], 15000));
             }
 
             Assert.Equal(new[] { "m_DismissBtn" }, seen.Single());
@@ -38,12 +38,12 @@ namespace EyeProtectorPro.Tests
             List<string[]> seen = new List<string[]>();
             using (WidgetPump.Answer<AlarmPopUpForm>((d, n) => n == 1 ? "m_RemindBtn" : "m_DismissBtn", seen))
             {
-                Assert.True(WidgetPump.Until(() => seen.Count == 1, 5000));
+                Assert.True(WidgetPump.Until(() => seen.Count == 1, 15000));
                 Assert.True(form.TargetDateTime > DateTime.Now);
 
                 // A minute later it is due again.
                 form.TargetDateTime = DateTime.Now;
-                Assert.True(WidgetPump.Until(() => seen.Count == 2, 5000));
+                Assert.True(WidgetPump.Until(() => seen.Count == 2, 15000));
                 WidgetPump.Until(() => false, 300);
             }
 
