@@ -193,7 +193,8 @@ namespace EyeProtectorPro
                     rowArray[0]["text"] = text;
                     DB_Manager.Instance.Save(true);
 
-                    // Typing in the note already shows the text; setting it again would move the caret.
+                    // Typing in the note already shows the text; setting it again would move the
+                    // caret.
                     NoteForm form = m_Forms.Find(x => x.ID == id);
                     if (form != null && form.NoteText != text)
                         form.NoteText = text;
